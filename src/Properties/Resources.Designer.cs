@@ -46,5 +46,15 @@ namespace TTR_01.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap MeltafenVert {
+            get {
+                object obj = ResourceManager.GetObject("MeltafenVert", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
