@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TTR_01.Tests
+{
+    /// <summary>
+    /// Runs every test body on one thread that owns all the windows, and gives the tests the
+    /// program's private fields, a message pump with a bounded wait and answers to modal dialogs.
+    /// </summary>
+    static class Gui
+    {
+        static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+        static Gui()
+        {
+            Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                queue.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception ex) { error = ex; }
+                    finally
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+                PropertyInfo p = t.GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (p != null) return (T)p.GetValue(o);
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(o.GetType().Name, name);
+        }
+
+        /// <summary>Pumps messages until the condition holds or the time runs out.</summary>
+        public static bool Pump(Func<bool> cond, int ms = 10000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!cond())
+            {
+                if (sw.ElapsedMilliseconds > ms) return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public static void Wait(int ms) { Pump(() => false, ms); }
+
+        /// <summary>
+        /// Answers the next modal dialog of type T: a timer started before the click finds it among
+        /// the open forms and hands it to the answer, which closes it with its own buttons.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dlg == null) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(dlg);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers Mono's file dialog with a path and its Open or Save button.</summary>
+        public static void AnswerFile(string path)
+        {
+            Answer<Form>(dlg =>
+            {
+                ComboBox name = All(dlg).OfType<ComboBox>().Last();
+                name.Text = path;
+                All(dlg).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+            });
+        }
+
+        public static Control[] All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray();
+        }
+
+        public static void Click(Control form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+    }
+
+    /// <summary>
+    /// The device stand-in on a pseudo-terminal of this test's own, and a main window whose saved
+    /// port setting points at it.
+    /// </summary>
+    class Rig : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "ttr-" + Guid.NewGuid().ToString("N"));
+        public string Port { get { return Path.Combine(Dir, "ttyDEV"); } }
+        public string Flash { get { return Path.Combine(Dir, "flash.bin"); } }
+        Process device;
+        public MainForm Form;
+
+        public Rig(bool withDevice = true)
+        {
+            Directory.CreateDirectory(Dir);
+            if (withDevice)
+            {
+                string script = Path.Combine(Root, "stubs", "device.py");
+                device = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" \"" + Port + "\" \"" + Flash + "\"")
+                    { UseShellExecute = false });
+                Gui.Pump(() => File.Exists(Port), 5000);
+            }
+            Properties.Settings s = Properties.Settings.Default;
+            s.Reset();
+            s.ComPortName = Port;
+            s.Save();
+        }
+
+        public static string Root
+        {
+            get
+            {
+                string d = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d);
+                return d;
+            }
+        }
+
+        public MainForm Open()
+        {
+            Form = new MainForm();
+            Form.Show();
+            Gui.Pump(() => Form.Visible, 2000);
+            return Form;
+        }
+
+        public T F<T>(string name) { return Gui.Get<T>(Form, name); }
+
+        public string Status { get { return F<Label>("lbMessage").Text; } }
+
+        public bool WaitStatus(string text, int ms = 15000)
+        {
+            return Gui.Pump(() => Status == text, ms);
+        }
+
+        public void Dispose()
+        {
+            if (Form != null) { Form.Close(); Form.Dispose(); }
+            if (device != null && !device.HasExited) { device.Kill(); device.WaitForExit(); }
+            try { Directory.Delete(Dir, true); } catch { }
+        }
+    }
+}
