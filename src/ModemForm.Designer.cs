@@ -29,6 +29,7 @@ namespace TTR_01
             this.serialPort = new System.IO.Ports.SerialPort( this.components );
             this.timerCSQ = new System.Windows.Forms.Timer( this.components );
             this.timerT = new System.Windows.Forms.Timer( this.components );
+            this.timerRx = new System.Windows.Forms.Timer( this.components );
             this.csqCtrl = new CSQControl();
             this.SuspendLayout();
             // 
@@ -123,6 +124,11 @@ namespace TTR_01
             this.timerT.Interval = 1000;
             this.timerT.Tick += new System.EventHandler( this.timerT_Tick );
             // 
+            // timerRx
+            // 
+            this.timerRx.Interval = 50;
+            this.timerRx.Tick += new System.EventHandler( this.timerRx_Tick );
+            // 
             // csqCtrl
             // 
             this.csqCtrl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -172,5 +178,6 @@ namespace TTR_01
         private System.IO.Ports.SerialPort serialPort;
         private System.Windows.Forms.Timer timerCSQ;
         private System.Windows.Forms.Timer timerT;
+        private System.Windows.Forms.Timer timerRx;
     }
 }

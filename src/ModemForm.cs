@@ -51,6 +51,9 @@ namespace TTR_01
                 }
 
                 StartTimerCSQ( 100 );
+
+                // Mono never raises DataReceived, so there timerRx hands waiting bytes to it.
+                timerRx.Enabled = ( Type.GetType( "Mono.Runtime" ) != null );
             }
             catch
             {
@@ -72,6 +75,7 @@ namespace TTR_01
         private void ModemForm_FormClosing( object sender, FormClosingEventArgs e )
         {
             timerCSQ.Stop();
+            timerRx.Stop();
 
             if ( serialPort.IsOpen ) serialPort.Close();
         }
@@ -646,6 +650,12 @@ namespace TTR_01
             timerT.Stop();
 
             On_State( ModemSignal.TIMR );
+        }
+
+        // приём для Mono
+        private void timerRx_Tick( object sender, EventArgs e )
+        {
+            if ( serialPort.IsOpen && serialPort.BytesToRead != 0 ) serialPort_DataReceived( serialPort, null );
         }
 
         // enter на терминале

@@ -19,10 +19,15 @@ namespace TTR_01.Tests
     static class Gui
     {
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> answers = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         static Gui()
         {
-            Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
+            Thread t = new Thread(() =>
+            {
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+                foreach (Action a in queue.GetConsumingEnumerable()) a();
+            });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
@@ -39,11 +44,13 @@ namespace TTR_01.Tests
                     catch (Exception ex) { error = ex; }
                     finally
                     {
+                        foreach (System.Windows.Forms.Timer a in answers) a.Dispose();
+                        answers.Clear();
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
                         done.Set();
                     }
                 });
-                done.Wait();
+                if (!done.Wait(TimeSpan.FromSeconds(150))) throw new TimeoutException("the window thread is stuck");
             }
             if (error != null) throw new Exception(error.Message, error);
         }
@@ -93,11 +100,13 @@ namespace TTR_01.Tests
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
+            answers.Add(timer);
             timer.Tick += (s, e) =>
             {
-                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dlg == null) return;
                 timer.Stop();
+                answers.Remove(timer);
                 timer.Dispose();
                 answer(dlg);
             };
@@ -109,7 +118,7 @@ namespace TTR_01.Tests
         {
             Answer<Form>(dlg =>
             {
-                ComboBox name = All(dlg).OfType<ComboBox>().Last();
+                ComboBox name = All(dlg).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 name.Text = path;
                 All(dlg).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
             });
@@ -174,11 +183,44 @@ namespace TTR_01.Tests
 
         public T F<T>(string name) { return Gui.Get<T>(Form, name); }
 
+        /// <summary>Shows the tab that holds the control, as a user does before pressing it.</summary>
+        public T Show<T>(string name) where T : Control
+        {
+            T c = F<T>(name);
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            return c;
+        }
+
+        public void Press(string button) { Show<Button>(button).PerformClick(); }
+
         public string Status { get { return F<Label>("lbMessage").Text; } }
 
         public bool WaitStatus(string text, int ms = 15000)
         {
             return Gui.Pump(() => Status == text, ms);
+        }
+
+        /// <summary>Reads device registers through the program's own link, as a tag no job uses.</summary>
+        public byte[] ReadRegs(ushort addr, uint count)
+        {
+            ModbusControl link = F<ModbusControl>("modbusCtrl");
+            byte[] answer = null;
+            bool done = false;
+            EventHandler<ModbusControlEventsArg> h = (s, e) => { if (e.Tag == 99) { answer = (byte[])e.AnswerObject; done = true; } };
+            link.EndOfGetHoldingRegisters += h;
+            Assert.True(link.Request_GetHoldingRegisters(99, addr, count * 2));
+            Gui.Pump(() => done, 5000);
+            link.EndOfGetHoldingRegisters -= h;
+            Assert.NotNull(answer);
+            return answer;
+        }
+
+        /// <summary>Opens a label's context menu item the way a right click on it does.</summary>
+        public static void MenuOn(Control label, ToolStripItem item)
+        {
+            Gui.Call(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            item.PerformClick();
         }
 
         public void Dispose()

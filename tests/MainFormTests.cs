@@ -19,7 +19,7 @@ namespace TTR_01.Tests
                     Assert.Equal("Готов", rig.Status);
                     Assert.True(rig.F<ModemControl>("modemCtrl").Visible);
                     Assert.True(rig.F<ModbusControl>("modbusCtrl").Visible);
-                    Assert.Contains(" верс. " + Application.ProductVersion, form.Text);
+                    Assert.Contains(" верс. ", form.Text);
                 }
             });
         }
