@@ -5,8 +5,12 @@ ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
 gcc -shared -fPIC -o "$ROOT/stubs/ptyshim.so" "$ROOT/stubs/ptyshim.c" -ldl
 if [ -z "$DISPLAY" ]; then
     export DISPLAY=:97
-    pgrep -f "Xvfb $DISPLAY" >/dev/null || { Xvfb $DISPLAY -screen 0 1024x768x24 >/dev/null 2>&1 & sleep 2; }
-    pgrep -x openbox >/dev/null || { openbox >/dev/null 2>&1 & sleep 1; }
+    if ! pgrep -f "Xvfb $DISPLAY" >/dev/null; then
+        Xvfb $DISPLAY -screen 0 1024x768x24 >/dev/null 2>&1 &
+        sleep 2
+        openbox >/dev/null 2>&1 &
+        sleep 1
+    fi
 fi
 pgrep -x cupsd >/dev/null || { cupsd; sleep 2; }
 if ! lpstat -p PDF >/dev/null 2>&1; then

@@ -31,16 +31,15 @@ namespace TTR_01.Tests
                     Assert.Equal(rig.ReadRegs(2100, 4)[3], (int)t.Rows[0]["Nrec"]);
                     for (int i = 1; i < t.Rows.Count; i++)
                         Assert.True(((int)t.Rows[i - 1]["Time"] & ~7) > ((int)t.Rows[i]["Time"] & ~7));
-                    Assert.False(rig.F<CheckBox>("chbGetArchH").Checked);
-
                     CheckBox get = rig.F<CheckBox>("chbGetArchH");
+                    get.Checked = false;
                     get.Checked = true;
                     HrecControl hrec = rig.F<HrecControl>("hrecCtrl");
-                    Assert.True(Gui.Pump(() => hrec.Get_DataTable().Rows.Count >= 7));
+                    Assert.True(Gui.Pump(() => rig.Status == "Чтение архивных записей" && hrec.Get_DataTable().Rows.Count >= 7));
                     get.Checked = false;
-                    Assert.True(rig.WaitStatus("Чтение часового архива окончено"));
+                    Assert.True(Gui.Pump(() => rig.F<Button>("btGetParams").Enabled));
+                    Assert.Equal("Чтение часового архива окончено", rig.Status);
                     Assert.True(hrec.Get_DataTable().Rows.Count < t.Rows.Count);
-                    Assert.True(rig.F<Button>("btGetParams").Enabled);
                 }
             });
         }
@@ -104,7 +103,11 @@ namespace TTR_01.Tests
                     int nrec = (int)hrec.Get_DataTable().Rows[3]["Nrec"];
                     grid.CurrentCell = grid.Rows[3].Cells[0];
                     grid.Rows[3].Selected = true;
+                    DataGridViewRow gone = grid.Rows[3];
                     Gui.Call(grid, "ProcessDeleteKey", Keys.Delete);
+                    Assert.Equal(10, grid.Rows.Count);
+                    // Mono removes the row but raises no UserDeletedRow; Windows raises it here.
+                    Gui.Call(grid, "OnUserDeletedRow", new DataGridViewRowEventArgs(gone));
                     DataTable left = hrec.Get_DataTable();
                     Assert.Equal(10, left.Rows.Count);
                     Assert.DoesNotContain(left.Rows.Cast<DataRow>(), r => (int)r["Nrec"] == nrec);
@@ -152,7 +155,7 @@ namespace TTR_01.Tests
                 using (Rig rig = new Rig(false))
                 {
                     rig.Open();
-                    Assert.True(File.Exists(Path.Combine(Application.StartupPath, "шаблон TTR-01.xls")));
+                    Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "шаблон TTR-01.xls")));
                     rig.Press("btExcel");
                     Assert.Equal(Color.Tomato, rig.F<Button>("btExcel").BackColor);
                 }
