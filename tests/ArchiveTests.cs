@@ -170,8 +170,7 @@ namespace TTR_01.Tests
                 using (Rig rig = new Rig())
                 {
                     rig.Open();
-                    rig.Press("btGetParams");
-                    Assert.True(rig.WaitStatus("Получены настройки модуля"));
+                    rig.ReadSettings();
                     rig.Press("btGetCurr");
                     Assert.True(rig.WaitStatus("Получение текущих значений"));
                     Gui.Wait(500);

@@ -15,8 +15,7 @@ namespace TTR_01.Tests
                 using (Rig rig = new Rig())
                 {
                     rig.Open();
-                    rig.Press("btGetParams");
-                    Assert.True(rig.WaitStatus("Получены настройки модуля"), rig.Status);
+                    rig.ReadSettings();
                     ContControl cont = rig.F<ContControl>("contCtrl");
                     Label tnrm = Gui.Get<Label>(cont, "lbTnrm");
                     Assert.Equal("СО", Gui.Get<Label>(cont, "lbType").Text);
@@ -42,8 +41,7 @@ namespace TTR_01.Tests
                 using (Rig rig = new Rig())
                 {
                     rig.Open();
-                    rig.Press("btGetParams");
-                    Assert.True(rig.WaitStatus("Получены настройки модуля"), rig.Status);
+                    rig.ReadSettings();
                     DeviceControl devc = rig.F<DeviceControl>("devcCtrl");
                     Gui.Answer<ChangeUser>(d => { Gui.Get<TextBox>(d, "tbUser").Text = "Котельная №7"; Gui.Click(d, "btOK"); });
                     Gui.Get<ToolStripItem>(devc, "changeUser").PerformClick();

@@ -68,7 +68,7 @@ namespace TTR_01.Tests
                     Gui.Answer<DriveClapan>(d => { for (int i = 0; i < 3; i++) Gui.Click(d, "btUp"); Gui.Click(d, "btOK"); });
                     rig.Press("btUpDown");
                     Assert.True(Gui.Pump(() => rig.F<Button>("btUpDown").BackColor == System.Drawing.Color.LightGreen));
-                    short left = (short)((rig.ReadRegs(3108, 1)[0] << 8) | rig.ReadRegs(3108, 1)[1]);
+                    short left = Utils.be2i16(rig.ReadRegs(3108, 1), 0);
                     Assert.InRange(left, 1, 30);
 
                     CurrControl curr = rig.F<CurrControl>("currCtrl");

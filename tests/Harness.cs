@@ -201,19 +201,38 @@ namespace TTR_01.Tests
             return Gui.Pump(() => Status == text, ms);
         }
 
-        /// <summary>Reads device registers through the program's own link, as a tag no job uses.</summary>
-        public byte[] ReadRegs(ushort addr, uint count)
+        /// <summary>
+        /// Sends one request through the program's own link under tag 98, which no job uses, and
+        /// waits for its completion.
+        /// </summary>
+        public ModbusControlEventsArg Await(Func<ModbusControl, bool> request)
         {
             ModbusControl link = F<ModbusControl>("modbusCtrl");
-            byte[] answer = null;
-            bool done = false;
-            EventHandler<ModbusControlEventsArg> h = (s, e) => { if (e.Tag == 99) { answer = (byte[])e.AnswerObject; done = true; } };
+            ModbusControlEventsArg got = null;
+            EventHandler<ModbusControlEventsArg> h = (s, e) => { if (e.Tag == 98) got = e; };
             link.EndOfGetHoldingRegisters += h;
-            Assert.True(link.Request_GetHoldingRegisters(99, addr, count * 2));
-            Gui.Pump(() => done, 5000);
+            link.EndOfReadFileRecords += h;
+            Assert.True(request(link));
+            Gui.Pump(() => got != null, 5000);
             link.EndOfGetHoldingRegisters -= h;
+            link.EndOfReadFileRecords -= h;
+            Assert.NotNull(got);
+            return got;
+        }
+
+        /// <summary>Reads device registers through the program's own link.</summary>
+        public byte[] ReadRegs(ushort addr, uint count)
+        {
+            byte[] answer = (byte[])Await(link => link.Request_GetHoldingRegisters(98, addr, count * 2)).AnswerObject;
             Assert.NotNull(answer);
             return answer;
+        }
+
+        /// <summary>Presses "read settings" and waits for the whole chain to end.</summary>
+        public void ReadSettings()
+        {
+            Press("btGetParams");
+            Assert.True(WaitStatus("Получены настройки модуля"), Status);
         }
 
         /// <summary>Opens a label's context menu item the way a right click on it does.</summary>

@@ -16,20 +16,6 @@ namespace TTR_01.Tests
             "while True:\n" +
             "    d=os.read(m,256); os.write(m, bytes([d[0],3,2,0,1,0,0]))\n";
 
-        static ModbusControlEventsArg Await(ModbusControl link, Func<bool> request)
-        {
-            ModbusControlEventsArg got = null;
-            EventHandler<ModbusControlEventsArg> h = (s, e) => { if (e.Tag == 98) got = e; };
-            link.EndOfGetHoldingRegisters += h;
-            link.EndOfReadFileRecords += h;
-            Assert.True(request());
-            Gui.Pump(() => got != null, 5000);
-            link.EndOfGetHoldingRegisters -= h;
-            link.EndOfReadFileRecords -= h;
-            Assert.NotNull(got);
-            return got;
-        }
-
         [Fact]
         public void Connection_choice_reaches_the_requests_and_a_silent_address_fails_after_the_wait()
         {
@@ -49,8 +35,7 @@ namespace TTR_01.Tests
                     Assert.InRange(sw.ElapsedMilliseconds, 900, 3000);
 
                     Gui.Get<NumericUpDown>(link, "nudAddr").Value = 247;
-                    rig.Press("btGetParams");
-                    Assert.True(rig.WaitStatus("Получены настройки модуля"), rig.Status);
+                    rig.ReadSettings();
                 }
             });
         }
@@ -63,8 +48,7 @@ namespace TTR_01.Tests
                 using (Rig rig = new Rig())
                 {
                     rig.Open();
-                    ModbusControl link = rig.F<ModbusControl>("modbusCtrl");
-                    ModbusControlEventsArg e = Await(link, () => link.Request_ReadFileRecords(98,
+                    ModbusControlEventsArg e = rig.Await(link => link.Request_ReadFileRecords(98,
                         new uint[] { 1, 1 }, new uint[] { 199, 198 }, new uint[] { 16, 16 }));
                     Assert.True(e.NotError);
                     byte[][] recs = (byte[][])e.AnswerObject;
@@ -72,7 +56,7 @@ namespace TTR_01.Tests
                     Assert.Equal(32, recs[1].Length);
                     Assert.Equal((int)Utils.be2u32(recs[0], 0) & ~7, Utils.IncrementHour((int)Utils.be2u32(recs[1], 0)) & ~7);
 
-                    e = Await(link, () => link.Request_ReadFileRecords(98, new uint[] { 2 }, new uint[] { 0 }, new uint[] { 16 }));
+                    e = rig.Await(link => link.Request_ReadFileRecords(98, new uint[] { 2 }, new uint[] { 0 }, new uint[] { 16 }));
                     Assert.False(e.NotError);
                     Assert.Null(e.AnswerObject);
                 }
@@ -93,8 +77,7 @@ namespace TTR_01.Tests
                     rig.Open();
                     TextBox about = rig.Show<TextBox>("tbAbout");
                     Gui.Call(about, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.L | Keys.Control | Keys.Alt));
-                    ModbusControl link = rig.F<ModbusControl>("modbusCtrl");
-                    ModbusControlEventsArg e = Await(link, () => link.Request_GetHoldingRegisters(98, 0, 2));
+                    ModbusControlEventsArg e = rig.Await(link => link.Request_GetHoldingRegisters(98, 0, 2));
                     fake.Kill();
                     Assert.False(e.NotError);
                     Assert.True(Gui.Pump(() => rig.F<TextBox>("tbLog").Text.Contains("Ошибка CRC")));

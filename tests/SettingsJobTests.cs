@@ -10,12 +10,6 @@ namespace TTR_01.Tests
     /// <summary>Read all settings, edit them, set the clock and upload firmware, against the stand-in.</summary>
     public class SettingsJobTests
     {
-        static void ReadAll(Rig rig)
-        {
-            rig.Press("btGetParams");
-            Assert.True(rig.WaitStatus("Получены настройки модуля"), rig.Status);
-        }
-
         [Fact]
         public void Read_all_settings_fills_device_pumps_and_week()
         {
@@ -24,7 +18,7 @@ namespace TTR_01.Tests
                 using (Rig rig = new Rig())
                 {
                     rig.Open();
-                    ReadAll(rig);
+                    rig.ReadSettings();
                     DeviceControl devc = rig.F<DeviceControl>("devcCtrl");
                     Assert.StartsWith("TTR-01", Gui.Get<Label>(devc, "lbVersion").Text);
                     Assert.Equal(6, Gui.Get<Label>(devc, "lbNumber").Text.Length);
@@ -61,7 +55,7 @@ namespace TTR_01.Tests
                 using (Rig rig = new Rig())
                 {
                     rig.Open();
-                    ReadAll(rig);
+                    rig.ReadSettings();
 
                     DeviceControl devc = rig.F<DeviceControl>("devcCtrl");
                     Gui.Answer<ChangeComm>(d => { Gui.Click(d, "btDown"); Gui.Click(d, "btOK"); });
