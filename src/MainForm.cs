@@ -202,9 +202,9 @@ namespace TTR_01
             int sec = 5;
 
             // Indicators are held at least 5 s, or one second longer than the reply wait when that
-            // wait is over 5 s. A WaitPeriod of 7500 ms gives 8 s.
-            if (modbusCtrl.WaitPeriod > 5000)
-                sec = modbusCtrl.WaitPeriod / 1000 + 1;
+            // wait is over 5 s. A WaitPeriod of 10 s gives 11 s.
+            if (modbusCtrl.WaitPeriod > 5)
+                sec = modbusCtrl.WaitPeriod + 1;
 
             // The tag indexes a 16-slot table. Slots 1..9 are the controls in ResultSetColor and
             // 15 is the status text, so a tag outside 0..15 throws.

@@ -64,8 +64,8 @@ namespace TTR_01
         // Режим печати
         bool[] Charts = new bool[N_CHARTS];
         /// <summary>
-        /// PrintPage and PrintRow carry the position from one PrintPage event to the next. Print
-        /// resets both before the preview starts.
+        /// PrintPage and PrintRow carry the position from one PrintPage event to the next. The
+        /// document's BeginPrint resets both, so each run of the document starts from the first page.
         /// </summary>
         private int PrintPage = 0;
         private int PrintRow = 0;
@@ -115,6 +115,7 @@ namespace TTR_01
             // printDocument
             // 
             this.printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
+            this.printDocument.BeginPrint += new PrintEventHandler(this.printDocument_BeginPrint);
             // 
             // printPreviewDialog
             // 
@@ -159,14 +160,19 @@ namespace TTR_01
             if (DialogResult.OK == PD.ShowDialog())
             {
                 // Печатаем созданный документ
-                PrintPage = 0;
-                PrintRow = 0;
                 // ParentForm is read here, so the control must sit on a form when Print is called.
                 printPreviewDialog.Icon = ParentForm.Icon;
                 printPreviewDialog.Size = ParentForm.Size - new Size(10, 15);
                 printPreviewDialog.StartPosition = FormStartPosition.CenterParent;
                 printPreviewDialog.ShowDialog();
             }
+        }
+
+        // Начало печати документа
+        private void printDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            PrintPage = 0;
+            PrintRow = 0;
         }
 
         // Событие запроса печати

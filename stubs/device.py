@@ -1,6 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the devices on the program's serial line: the heating controller (Modbus RTU
-slave, register map as in DESIGN.md) and the GSM modem (AT commands), both on one pseudo-terminal.
+slave, register map as in DESIGN.md; it answers at the address it starts with for its whole run,
+a written address or speed is only stored and read back) and the GSM modem (AT commands), both on one pseudo-terminal.
 
 Usage: python3 stubs/device.py <link-path> [<flash-file>]
 Opens a pty, links its slave to <link-path> and serves until killed (the link is then removed).
@@ -244,7 +245,6 @@ def serve(dev, fd, buf, final):
         if frame[0] == dev.addr:
             reply = dev.modbus(frame[:-2])
             os.write(fd, reply + crc16(reply))
-            dev.addr = dev.R[600]          # a new address takes effect after the reply
     return buf
 
 

@@ -139,7 +139,19 @@ namespace TTR_01.Tests
                     rig.Open();
                     rig.F<TabControl>("tabCtrl").SelectedIndex = 2;
                     ReadArchive(rig);
-                    Assert.True(PrintedPages(rig) > 1);
+                    int pages = PrintedPages(rig), again = 0;
+                    Assert.True(pages > 1);
+                    // Printing from the preview runs the document once more, from its first page.
+                    System.Drawing.Printing.PrintDocument doc =
+                        Gui.Get<System.Drawing.Printing.PrintDocument>(rig.F<PrintHrecControl>("printHrecCtrl"), "printDocument");
+                    System.Drawing.Printing.PrintPageEventHandler count = (s, e) => again++;
+                    System.Drawing.Printing.PrintController was = doc.PrintController;
+                    doc.PrintPage += count;
+                    doc.PrintController = new System.Drawing.Printing.PreviewPrintController();
+                    doc.Print();
+                    doc.PrintPage -= count;
+                    doc.PrintController = was;
+                    Assert.Equal(pages, again);
                     rig.F<CheckBox>("chbChartArchH").Checked = true;
                     rig.F<ChartHrecCtrl>("chartHrecCtrl").checkBoxes[1] = true;
                     Assert.True(PrintedPages(rig) >= 1);

@@ -80,6 +80,8 @@ namespace TTR_01.Tests
                     get.Checked = false;
                     Assert.True(rig.WaitStatus("Чтение часового архива окончено"));
                     Assert.Equal(1, most);
+                    // The status is held one second longer than the 10 s reply wait.
+                    Assert.True(Gui.Get<int[]>(rig.Form, "ResultTimer")[15] > 5);
                 }
             });
         }

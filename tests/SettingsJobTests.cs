@@ -59,6 +59,9 @@ namespace TTR_01.Tests
 
                     DeviceControl devc = rig.F<DeviceControl>("devcCtrl");
                     Gui.Answer<ChangeComm>(d => { Gui.Click(d, "btDown"); Gui.Click(d, "btOK"); });
+                    Rig.MenuOn(Gui.Get<Label>(devc, "lbModbusAddr"), Gui.Get<ToolStripItem>(devc, "changeCommItem"));
+                    Assert.True(Gui.Pump(() => Gui.Get<Label>(devc, "lbModbusAddr").Text == "246"), rig.Status);
+                    Gui.Answer<ChangeComm>(d => { Gui.Click(d, "btDown"); Gui.Click(d, "btOK"); });
                     Rig.MenuOn(Gui.Get<Label>(devc, "lbUartSpeed"), Gui.Get<ToolStripItem>(devc, "changeCommItem"));
                     Assert.True(Gui.Pump(() => Gui.Get<Label>(devc, "lbUartSpeed").Text == "19200"));
                     Assert.Equal(Color.WhiteSmoke, Gui.Get<Label>(devc, "lbCommTime").BackColor);
