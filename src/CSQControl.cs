@@ -15,6 +15,7 @@ namespace TTR_01
       protected override void Dispose(bool disposing)
       {
          if (disposing && components != null) { components.Dispose(); }
+         if (disposing) { bmSurface.Dispose(); }
          base.Dispose(disposing);
       }
 

@@ -454,13 +454,15 @@ namespace TTR_01 {
 					break;
 				}
 			}
+			path.Dispose();
 			return ret;
 		}
 
 		private bool IsInRectLegend(Point pt) {
-			GraphicsPath path = new GraphicsPath();
-			path.AddRectangle(RectLegend);
-			return path.IsVisible(pt);
+			using (GraphicsPath path = new GraphicsPath()) {
+				path.AddRectangle(RectLegend);
+				return path.IsVisible(pt);
+			}
 		}
 		//-------------Chart actions
 		private void Chart_MouseDoubleClick(object sender, MouseEventArgs e) {

@@ -233,6 +233,7 @@ namespace TTR_01
                     // The tag maps to the register address, e.g. 41109 - 40001 = 1108.
                     mainForm.WriteHoldingRegister(41100, ChangeTag - 40001, cf.Value);
                 }
+                cf.Dispose();
             }
         }
 

@@ -234,6 +234,7 @@ namespace TTR_01 {
                     // block, where Update_Idnt reads the owner text.
                     mainForm.WriteHoldingRegisters(40305, 304, USHORTs);
                     }
+                User.Dispose();
                 }
             }
 
@@ -274,6 +275,7 @@ namespace TTR_01 {
                     // загрузить параметр
                     mainForm.WriteHoldingRegister(40601, ChangeTag - 40001, Chan.Value);
                     }
+                Chan.Dispose();
                 }
             }
 

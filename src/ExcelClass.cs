@@ -49,6 +49,10 @@ namespace TTR_01 {
 			if (oExcel != null)
 				oExcel.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, oExcel, new object[] { });
 			//освобождаем ресурсы
+			if (oWorkbook != null)
+				Marshal.ReleaseComObject(oWorkbook);
+			if (oWorkbooks != null)
+				Marshal.ReleaseComObject(oWorkbooks);
 			if (oExcel != null)
 				Marshal.ReleaseComObject(oExcel);
 			// Passing true makes the call run a full collection first. The size it returns is
@@ -56,6 +60,7 @@ namespace TTR_01 {
 			GC.GetTotalMemory(true);
 			oExcel = null;
 			oWorkbooks = null;
+			oWorkbook = null;
 		}
 
 		public object OpenOnTemplate(string sFileName) {
@@ -93,7 +98,8 @@ namespace TTR_01 {
 
 		public void CloseWorkBook() {
 			if (oWorkbook != null) {
-				oWorkbook.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, oWorkbook, new object[] { true });
+				// Close with false drops unsaved changes and asks nothing.
+				oWorkbook.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, oWorkbook, new object[] { false });
 			}
 		}
 

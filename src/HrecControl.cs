@@ -446,6 +446,7 @@ namespace TTR_01
 					dtFrom = frm.dateTimePickerTo.Value;
 					DeleteUnnecessaryRows(dtTo, dtFrom);
 				}
+				frm.Dispose();
 			}
 		}
 

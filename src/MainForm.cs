@@ -847,6 +847,7 @@ namespace TTR_01
                 // start value next time.
                 WriteHoldingRegister(43109, 3108, UpDownValue);
             }
+            dc.Dispose();
         }
         //-----------------------------------------------------------------------
         
@@ -978,9 +979,20 @@ namespace TTR_01
                 settings.DtdProcessing = DtdProcessing.Prohibit;
                 settings.XmlResolver = null;
 
-                using (XmlReader reader = XmlReader.Create(openFile.FileName, settings))
+                try
                 {
-                    ds.ReadXml(reader, XmlReadMode.ReadSchema);
+                    using (XmlReader reader = XmlReader.Create(openFile.FileName, settings))
+                    {
+                        ds.ReadXml(reader, XmlReadMode.ReadSchema);
+                    }
+                }
+                catch (XmlException)
+                {
+                    // Not well-formed XML, or a DTD: refused as below, before any control is changed.
+                    SetMessage("Неверный файл " + openFile.FileName);
+                    OnResult(false, 9);
+
+                    return;
                 }
 
                 // A file under any other DataSet name is rejected before any control is changed.
@@ -1179,6 +1191,10 @@ namespace TTR_01
                     FileArray = new byte[loadFileStream.Length];
 
                     loadFileStream.Read(FileArray, 0, (int)loadFileStream.Length);
+
+                    // The image goes out in whole 1024-byte pages (see get_buff).
+                    if (FileArray.Length == 0 || FileArray.Length % 1024 != 0)
+                        throw new InvalidDataException("Длина файла ПО должна быть кратна 1024 байтам и больше нуля");
 
                     MakeAnswer = true;
                 }

@@ -88,6 +88,7 @@ namespace TTR_01
                     break;
             }
             csqCtrl.CSQValue = mf.GetCSQValue();   //Уровень сигнала
+            mf.Dispose();
         }
 
         /// <summary>

@@ -155,7 +155,7 @@ namespace TTR_01
 /*02*/	{ (byte)'N', (byte)'O', (byte)' ',(byte)'C', (byte)'A',(byte)'R', (byte)'R', (byte)'I', (byte)'E',(byte)'R', 0x0D, 0x0A, (byte)'?', (byte)'?', 10, (byte)ModemSignal.TERM },
 /*03*/	{ (byte)'N', (byte)'O', (byte)' ',(byte)'D', (byte)'I',(byte)'A', (byte)'L', (byte)'T', (byte)'O',(byte)'N', (byte)'E', 0x0D,0x0A, (byte)'?', 11, (byte)ModemSignal.TERM },
 /*04*/	{ (byte)'B', (byte)'U', (byte)'S', (byte)'Y', 0x0D, 0x0A,(byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', 4, (byte)ModemSignal.TERM },
-/*05*/	{ (byte)'N', (byte)'O', (byte)'A',(byte)'N', (byte)'S', (byte)'W', (byte)'E', (byte)'R', 0x0D,0x0A, (byte)'?', (byte)'?', (byte)'?', (byte)'?', 8, (byte)ModemSignal.TERM },
+/*05*/	{ (byte)'N', (byte)'O', (byte)' ', (byte)'A',(byte)'N', (byte)'S', (byte)'W', (byte)'E', (byte)'R', 0x0D,0x0A, (byte)'?', (byte)'?', (byte)'?', 9, (byte)ModemSignal.TERM },
 /*06*/	{ (byte)'E', (byte)'R', (byte)'R', (byte)'O',(byte)'R', 0x0D,0x0A, (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', 5, (byte)ModemSignal.ERRR },
 /*07*/	{ (byte)'C', (byte)'O',(byte)'N', (byte)'N', (byte)'E', (byte)'C', (byte)'T', 0x0D, 0x0A, (byte)'?',(byte)'?', (byte)'?', (byte)'?', (byte)'?', 7, (byte)ModemSignal.CONN },
 /*08*/	{ (byte)'+', (byte)'C', (byte)'S', (byte)'Q', (byte)':', (byte)' ',(byte)'1', (byte)'0', (byte)',',(byte)'9', (byte)'9', (byte)'?', (byte)'?', (byte)'?', 5, (byte)ModemSignal.RCSQ },
@@ -192,13 +192,21 @@ namespace TTR_01
 
 
         /// <summary>
-        /// SerialPort raises this on a worker thread, which is why terminal text goes through
-        /// Invoke and the timer starters check InvokeRequired.
+        /// SerialPort raises this on a worker thread. It hands itself to the UI thread without
+        /// waiting, so the buffer, the state machine, the controls and the timers are used only
+        /// there, and closing the port never waits for a handler blocked on the UI thread.
         /// </summary>
         private void serialPort_DataReceived( object sender, SerialDataReceivedEventArgs e )
         {
+            if ( this.InvokeRequired )
+            {
+                BeginInvoke( new SerialDataReceivedEventHandler( serialPort_DataReceived ), new object[] { sender, e } );
+                return;
+            }
+
             // читаем все что есть
-            while ( serialPort.BytesToRead != 0 )
+            // A call posted before the window closed finds the port closed and reads nothing.
+            while ( serialPort.IsOpen && serialPort.BytesToRead != 0 )
             {
                 // читаем символ
                 byte chr = (byte)serialPort.ReadByte();
@@ -375,14 +383,16 @@ namespace TTR_01
         // запуск таймера основного цикла
         private void StartTimerT( int interval )
         {
-            // On_State runs both from timer ticks on the UI thread and from DataReceived on the
-            // serial thread, so the timer is always started on the UI thread.
+            // On_State runs only on the UI thread, where InvokeRequired is false.
             if ( this.InvokeRequired )
             {
                 Invoke( new StartTimerDelegate( StartTimerT ), new object[] { interval } );
                 return;
             }
 
+            // Stopped first, as Start leaves a running timer on its old count and its stale tick
+            // would end the new command.
+            timerT.Stop();
             timerT.Interval = interval;
             timerT.Start();
         }

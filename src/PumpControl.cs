@@ -215,6 +215,7 @@ namespace TTR_01
                     // The tag maps to the register address, e.g. 41306 - 40001 = 1305.
                     mainForm.WriteHoldingRegister(41301, ChangeTag - 40001, cf.Value);
                 }
+                cf.Dispose();
             }
         }
 

@@ -327,6 +327,7 @@ namespace TTR_01 {
                 // OnSet_Week re-reads the block.
                 mainForm.WriteHoldingRegister( 41601, ChangeTag - 40001, cw.Value );
             }
+            cw.Dispose();
         }
 
         internal void OnSet_Week( bool NotError ) {

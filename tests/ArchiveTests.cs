@@ -201,6 +201,11 @@ namespace TTR_01.Tests
                     rig.Press("btLoadXml");
                     Assert.Equal("Неверный файл " + other, rig.Status);
                     Assert.Equal(arch.Rows.Count, rig.F<HrecControl>("hrecCtrl").Get_DataTable().Rows.Count);
+                    string broken = Path.Combine(rig.Dir, "broken.xml");
+                    File.WriteAllText(broken, "не XML");
+                    Gui.AnswerFile(broken);
+                    rig.Press("btLoadXml");
+                    Assert.Equal("Неверный файл " + broken, rig.Status);
 
                     using (Rig fresh = new Rig(false))
                     {

@@ -113,11 +113,15 @@ namespace TTR_01.Tests
             timer.Start();
         }
 
-        /// <summary>Answers Mono's file dialog with a path and its Open or Save button.</summary>
-        public static void AnswerFile(string path)
+        /// <summary>
+        /// Answers Mono's file dialog with a path and its Open or Save button, and hands the modal
+        /// dialog that follows it, if any, to next.
+        /// </summary>
+        public static void AnswerFile(string path, Action<Form> next = null)
         {
             Answer<Form>(dlg =>
             {
+                if (next != null) Answer(next);
                 ComboBox name = All(dlg).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 name.Text = path;
                 All(dlg).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
@@ -193,6 +197,12 @@ namespace TTR_01.Tests
         }
 
         public void Press(string button) { Show<Button>(button).PerformClick(); }
+
+        /// <summary>Stops or resumes the stand-in, as a device that is slow to answer.</summary>
+        public void Hold(bool stop)
+        {
+            Process.Start("kill", (stop ? "-STOP " : "-CONT ") + device.Id).WaitForExit();
+        }
 
         public string Status { get { return F<Label>("lbMessage").Text; } }
 

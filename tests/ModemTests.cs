@@ -37,6 +37,16 @@ namespace TTR_01.Tests
                         TextBox term = Gui.Get<TextBox>(d, "tbTerminal");
                         Assert.True(Gui.Pump(() => term.Text.Contains(">> AT+CGMI") && d.GetMState() == ModemForm.ModemState.IDL));
                         Assert.Contains("<< OK", term.Text.Substring(term.Text.IndexOf(">> AT+CGMI")));
+
+                        // A command sent a second later, to a modem slow to answer, waits its own 2 s.
+                        Gui.Wait(1000);
+                        Assert.True(Idle(d));
+                        rig.Hold(true);
+                        Gui.Call(cmd, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                        Gui.Wait(1500);
+                        Assert.Equal(ModemForm.ModemState.ATC, d.GetMState());
+                        rig.Hold(false);
+                        Assert.True(Idle(d));
                     });
                     Assert.Equal(17, Gui.Get<CSQControl>(rig.F<ModemControl>("modemCtrl"), "csqCtrl").CSQValue);
 

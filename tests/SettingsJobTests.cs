@@ -127,6 +127,15 @@ namespace TTR_01.Tests
                     Assert.StartsWith("TTR-01A (01)", System.Text.Encoding.GetEncoding(1251).GetString(rig.ReadRegs(0, 16)));
                     Assert.True(rig.F<Button>("btGetParams").Enabled);
 
+                    // A file that does not fill whole 1024-byte pages is refused with a message.
+                    string part = Path.Combine(rig.Dir, "part.bin");
+                    File.WriteAllBytes(part, image.Take(1000).ToArray());
+                    bool told = false;
+                    Gui.AnswerFile(part, m => { told = true; m.Close(); });
+                    rig.Press("btStartLoader");
+                    Assert.True(told);
+                    Assert.True(rig.F<Button>("btStartLoader").Enabled);
+
                     rig.F<ModbusControl>("modbusCtrl").ComPortName = rig.Port + "-none";
                     Gui.AnswerFile(bin);
                     rig.Press("btStartLoader");
