@@ -5,7 +5,7 @@ namespace TTR_01
 {
   public class ChangeCont : Form
   {
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+    private System.ComponentModel.IContainer components = null;
     private Button btOK;
     private Button btCancel;
     private Button btDown;
@@ -60,7 +60,7 @@ namespace TTR_01
       this.btCancel.UseVisualStyleBackColor = true;
       this.btCancel.PreviewKeyDown += new PreviewKeyDownEventHandler(this.ChangeCont_PreviewKeyDown);
       this.btCancel.KeyDown += new KeyEventHandler(this.ChangeCont_KeyDown);
-      this.btDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte) 204);
+      this.btDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.btDown.Location = new System.Drawing.Point(41, 93);
       this.btDown.Name = "btDown";
       this.btDown.Size = new System.Drawing.Size(28, 25);
@@ -70,7 +70,7 @@ namespace TTR_01
       this.btDown.PreviewKeyDown += new PreviewKeyDownEventHandler(this.ChangeCont_PreviewKeyDown);
       this.btDown.Click += new EventHandler(this.btDown_Click);
       this.btDown.KeyDown += new KeyEventHandler(this.ChangeCont_KeyDown);
-      this.btUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte) 204);
+      this.btUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.btUp.Location = new System.Drawing.Point(174, 93);
       this.btUp.Name = "btUp";
       this.btUp.Size = new System.Drawing.Size(28, 25);
@@ -94,18 +94,18 @@ namespace TTR_01
       this.lbParam.Size = new System.Drawing.Size(93, 25);
       this.lbParam.TabIndex = 4;
       this.lbParam.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-      this.AcceptButton = (IButtonControl) this.btOK;
+      this.AcceptButton = this.btOK;
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-      this.CancelButton = (IButtonControl) this.btCancel;
+      this.CancelButton = this.btCancel;
       this.ClientSize = new System.Drawing.Size(243, 177);
-      this.Controls.Add((System.Windows.Forms.Control) this.lbParam);
-      this.Controls.Add((System.Windows.Forms.Control) this.lbMessage);
-      this.Controls.Add((System.Windows.Forms.Control) this.btUp);
-      this.Controls.Add((System.Windows.Forms.Control) this.btDown);
-      this.Controls.Add((System.Windows.Forms.Control) this.btCancel);
-      this.Controls.Add((System.Windows.Forms.Control) this.btOK);
+      this.Controls.Add(this.lbParam);
+      this.Controls.Add(this.lbMessage);
+      this.Controls.Add(this.btUp);
+      this.Controls.Add(this.btDown);
+      this.Controls.Add(this.btCancel);
+      this.Controls.Add(this.btOK);
       this.ForeColor = System.Drawing.Color.Black;
       this.FormBorderStyle = FormBorderStyle.FixedDialog;
       this.KeyPreview = true;
@@ -281,7 +281,7 @@ namespace TTR_01
         case 41124:
           // Tags 41117..41124 are points 1..8. For example, 41117 - 41117 + 1 = 1, and 41124 gives
           // 8.
-          this.lbMessage.Text = string.Format("Точка {0}\r\n температурного графика", (object) (tag - 41117 + 1));
+          this.lbMessage.Text = string.Format("Точка {0}\r\n температурного графика", tag - 41117 + 1);
           this.ValMin = 1000;
           this.ValMax = 12000;
           this.ValStep = 100;
@@ -296,7 +296,7 @@ namespace TTR_01
         case 41131:
         case 41132:
           // Tags 41125..41132 are points 1..8. For example, 41125 gives 1 and 41132 gives 8.
-          this.lbMessage.Text = string.Format("Точка {0}\r\n графика ограничения", (object) (tag - 41125 + 1));
+          this.lbMessage.Text = string.Format("Точка {0}\r\n графика ограничения", tag - 41125 + 1);
           this.ValMin = 1000;
           this.ValMax = 12000;
           this.ValStep = 100;

@@ -25,21 +25,21 @@ namespace TTR_01
 
         private void Up()
         {
-            int day = Value >> 8;
-            day++;
+            int hour = Value >> 8;
+            hour++;
             // The hour is clamped to 0..24. For example 0x0517 becomes 6 << 8 = 1536 and the 0x17
             // is dropped.
-            if (day > 23) { day = 24; }
-            Value = day << 8;
+            if (hour > 23) { hour = 24; }
+            Value = hour << 8;
             lbParam.Text = Utils.WeekDataToString(Value);
         }
 
         private void Down()
         {
-            int day = Value >> 8;
-            day--;
-            if (day < 0) { day = 0; }
-            Value = day << 8;
+            int hour = Value >> 8;
+            hour--;
+            if (hour < 0) { hour = 0; }
+            Value = hour << 8;
             lbParam.Text = Utils.WeekDataToString(Value);
         }
 

@@ -118,29 +118,29 @@ namespace TTR_01
         /// Get_Cont asks for (72 bytes). Bytes 28..31 (1114..1115) are not used; the two 32-bit
         /// values start at bytes 64 and 68.
         /// </summary>
-        private void Update_Cont(byte[] bbb)
+        private void Update_Cont(byte[] answer)
         {
-            ContType = Utils.be2u16(bbb, 0);
-            ContMode = Utils.be2u16(bbb, 2);
-            ContKupr = Utils.be2u16(bbb, 4);
-            ContDatc = Utils.be2u16(bbb, 6);
-            ContTopr = Utils.be2u16(bbb, 8);
-            ContThod = Utils.be2u16(bbb, 10);
-            ContTimp = Utils.be2u16(bbb, 12);
-            ContPPin = Utils.be2u16(bbb, 14);
-            ContTnrm = Utils.be2i16(bbb, 16);
-            ContTniz = Utils.be2i16(bbb, 18);
-            ContAvrL = Utils.be2i16(bbb, 20);
-            ContAvrH = Utils.be2i16(bbb, 22);
-            ContOgrL = Utils.be2i16(bbb, 24);
-            ContOgrH = Utils.be2i16(bbb, 26);
+            ContType = Utils.be2u16(answer, 0);
+            ContMode = Utils.be2u16(answer, 2);
+            ContKupr = Utils.be2u16(answer, 4);
+            ContDatc = Utils.be2u16(answer, 6);
+            ContTopr = Utils.be2u16(answer, 8);
+            ContThod = Utils.be2u16(answer, 10);
+            ContTimp = Utils.be2u16(answer, 12);
+            ContPPin = Utils.be2u16(answer, 14);
+            ContTnrm = Utils.be2i16(answer, 16);
+            ContTniz = Utils.be2i16(answer, 18);
+            ContAvrL = Utils.be2i16(answer, 20);
+            ContAvrH = Utils.be2i16(answer, 22);
+            ContOgrL = Utils.be2i16(answer, 24);
+            ContOgrH = Utils.be2i16(answer, 26);
             for (int i = 0; i < 8; i++)
             {
-                ContGraf[i] = Utils.be2i16(bbb, 32 + 2 * i);
-                ContGogr[i] = Utils.be2i16(bbb, 48 + 2 * i);
+                ContGraf[i] = Utils.be2i16(answer, 32 + 2 * i);
+                ContGogr[i] = Utils.be2i16(answer, 48 + 2 * i);
             }
-            ContTime = (int)Utils.be2u32(bbb, 64);
-            ContHash = (int)Utils.be2u32(bbb, 68);
+            ContTime = (int)Utils.be2u32(answer, 64);
+            ContHash = (int)Utils.be2u32(answer, 68);
         }
 
         private void Cont_Text()
@@ -175,13 +175,13 @@ namespace TTR_01
             mainForm.GetHoldingRegisters(41100, 1100, 36);
         }
 
-        internal void OnGet_Cont(bool NotError, byte[] bbb)
+        internal void OnGet_Cont(bool NotError, byte[] answer)
         {
             // On a failed read the fields and labels keep their old values; the result is still
             // reported.
             if (NotError)
             {
-                Update_Cont(bbb);
+                Update_Cont(answer);
                 Cont_Text();
             }
             mainForm.On_Param(41100, NotError);

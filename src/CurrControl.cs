@@ -116,18 +116,18 @@ namespace TTR_01
         /// Offsets are in bytes, two per register from 3100, so the buffer must hold the 16
         /// registers Get_Curr asks for (32 bytes).
         /// </summary>
-        private void Update_Curr(byte[] bbb)
+        private void Update_Curr(byte[] answer)
         {
-            CurrWday = Utils.be2u16(bbb, 0);
-            CurrMnSc = Utils.be2u16(bbb, 2);
-            CurrDyHr = Utils.be2u16(bbb, 4);
-            CurrYrMn = Utils.be2u16(bbb, 6);
-            CurrDrive = Utils.be2i16(bbb, 16);
-            CurrT0 = Utils.be2i16(bbb, 20);
-            CurrT1 = Utils.be2i16(bbb, 22);
-            CurrT2 = Utils.be2i16(bbb, 24);
-            CurrT3 = Utils.be2i16(bbb, 26);
-            CurrT4 = Utils.be2i16(bbb, 28);
+            CurrWday = Utils.be2u16(answer, 0);
+            CurrMnSc = Utils.be2u16(answer, 2);
+            CurrDyHr = Utils.be2u16(answer, 4);
+            CurrYrMn = Utils.be2u16(answer, 6);
+            CurrDrive = Utils.be2i16(answer, 16);
+            CurrT0 = Utils.be2i16(answer, 20);
+            CurrT1 = Utils.be2i16(answer, 22);
+            CurrT2 = Utils.be2i16(answer, 24);
+            CurrT3 = Utils.be2i16(answer, 26);
+            CurrT4 = Utils.be2i16(answer, 28);
         }
 
         private void Curr_Text()
@@ -159,11 +159,11 @@ namespace TTR_01
             mainForm.GetDiscreteInputs(20000, 0, 8);
         }
 
-        internal void OnGet_Discrete(bool NotError, byte[] bbb)
+        internal void OnGet_Discrete(bool NotError, byte[] answer)
         {
             if (NotError)
             {
-                CurrDisc = bbb[0];
+                CurrDisc = answer[0];
                 Discrete_Text();
             }
             mainForm.On_Curr(20000, NotError, null);
@@ -175,16 +175,16 @@ namespace TTR_01
             mainForm.GetHoldingRegisters(43100, 3100, 16);
         }
 
-        internal void OnGet_Curr(bool NotError, byte[] bbb)
+        internal void OnGet_Curr(bool NotError, byte[] answer)
         {
             // On a failed read the labels keep their old values; the result is still reported.
             if (NotError)
             {
-                Update_Curr(bbb);
+                Update_Curr(answer);
                 Curr_Text();
             }
-            int[] ttt = { CurrT0, CurrT1, CurrT2, CurrT3, CurrT4 };
-            mainForm.On_Curr(43100, NotError, ttt);
+            int[] temprs = { CurrT0, CurrT1, CurrT2, CurrT3, CurrT4 };
+            mainForm.On_Curr(43100, NotError, temprs);
         }
     }
 }

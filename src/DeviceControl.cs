@@ -126,34 +126,34 @@ namespace TTR_01 {
         /// <summary>
         /// 16 registers give 32 bytes, decoded with code page 1251 and any padding bytes kept.
         /// </summary>
-        void Update_Vers(byte[] bbb) {
+        void Update_Vers(byte[] answer) {
             Encoding enc = Encoding.GetEncoding(1251);
-            DevcVers = enc.GetString(bbb, 0, 32);
+            DevcVers = enc.GetString(answer, 0, 32);
         }
 
         /// <summary>
         /// 32 registers give 64 bytes: number at bytes 2..7, owner text at 8..55, then big-endian
         /// time at 56 and hash at 60. Bytes 0..1 are not read.
         /// </summary>
-        void Update_Idnt(byte[] bbb) {
+        void Update_Idnt(byte[] answer) {
             Encoding enc = Encoding.GetEncoding(1251);
-            IdntNumb = enc.GetString(bbb, 2, 6);
-            IdntUser = enc.GetString(bbb, 8, 48);
+            IdntNumb = enc.GetString(answer, 2, 6);
+            IdntUser = enc.GetString(answer, 8, 48);
 
-            IdntTime = (int)Utils.be2u32(bbb, 56);
-            IdntHash = (int)Utils.be2u32(bbb, 60);
+            IdntTime = (int)Utils.be2u32(answer, 56);
+            IdntHash = (int)Utils.be2u32(answer, 60);
         }
 
         /// <summary>
         /// 8 registers give 16 bytes: address at 0, speed at 2, time at 8 and hash at 12. Bytes
         /// 4..7 are not read.
         /// </summary>
-        void Update_Comm(byte[] bbb) {
-            CommAddr = (int)Utils.be2u16(bbb, 0);
-            CommUart = (int)Utils.be2u16(bbb, 2);
+        void Update_Comm(byte[] answer) {
+            CommAddr = Utils.be2u16(answer, 0);
+            CommUart = Utils.be2u16(answer, 2);
 
-            CommTime = (int)Utils.be2u32(bbb, 8);
-            CommHash = (int)Utils.be2u32(bbb, 12);
+            CommTime = (int)Utils.be2u32(answer, 8);
+            CommHash = (int)Utils.be2u32(answer, 12);
         }
 
         void Vers_Text() {
@@ -185,9 +185,9 @@ namespace TTR_01 {
         /// On_Param is reported with the same group value on both success and failure. The fields
         /// keep their old values on failure.
         /// </summary>
-        internal void OnGet_Vers(bool NotError, byte[] bbb) {
+        internal void OnGet_Vers(bool NotError, byte[] answer) {
             if(NotError) {
-                Update_Vers(bbb);
+                Update_Vers(answer);
                 Vers_Text();
             }
             mainForm.On_Param(40000, NotError);
@@ -198,9 +198,9 @@ namespace TTR_01 {
             mainForm.GetHoldingRegisters(40300, 300, 32);
         }
 
-        internal void OnGet_Idnt(bool NotError, byte[] bbb) {
+        internal void OnGet_Idnt(bool NotError, byte[] answer) {
             if(NotError) {
-                Update_Idnt(bbb);
+                Update_Idnt(answer);
                 Idnt_Text();
             }
             mainForm.On_Param(40300, NotError);
@@ -211,9 +211,9 @@ namespace TTR_01 {
             mainForm.GetHoldingRegisters(40600, 600, 8);
         }
 
-        internal void OnGet_Comm(bool NotError, byte[] bbb) {
+        internal void OnGet_Comm(bool NotError, byte[] answer) {
             if(NotError) {
-                Update_Comm(bbb);
+                Update_Comm(answer);
                 Comm_Text();
             }
             mainForm.On_Param(40600, NotError);
@@ -223,18 +223,18 @@ namespace TTR_01 {
             // Code page 1251 maps each byte to one character, so 6 characters means identification
             // has been read or loaded. Before that the label is empty.
             if(lbNumber.Text.Length == 6) {
-                ChangeUser User = new ChangeUser(lbUser.Text);
-                if(DialogResult.OK == User.ShowDialog()) {
+                ChangeUser cu = new ChangeUser(lbUser.Text);
+                if(DialogResult.OK == cu.ShowDialog()) {
                     // загрузить юзера
-                    ushort[] USHORTs = new ushort[24];
-                    byte[] bb = User.UserBytes();
-                    for(int i = 0; i < 24; ++i) USHORTs[i] = Utils.be2u16(bb, i * 2);
+                    ushort[] regs = new ushort[24];
+                    byte[] bb = cu.UserBytes();
+                    for(int i = 0; i < 24; ++i) regs[i] = Utils.be2u16(bb, i * 2);
 
                     // Offset 304 is 300 + 4 registers, which is byte 8 of the identification
                     // block, where Update_Idnt reads the owner text.
-                    mainForm.WriteHoldingRegisters(40305, 304, USHORTs);
+                    mainForm.WriteHoldingRegisters(40305, 304, regs);
                     }
-                User.Dispose();
+                cu.Dispose();
                 }
             }
 
@@ -270,12 +270,12 @@ namespace TTR_01 {
                 case 40602: val = CommUart; break;
                 default: break;
                     }
-                ChangeComm Chan = new ChangeComm(ChangeTag, val);
-                if(DialogResult.OK == Chan.ShowDialog()) {
+                ChangeComm cc = new ChangeComm(ChangeTag, val);
+                if(DialogResult.OK == cc.ShowDialog()) {
                     // загрузить параметр
-                    mainForm.WriteHoldingRegister(40601, ChangeTag - 40001, Chan.Value);
+                    mainForm.WriteHoldingRegister(40601, ChangeTag - 40001, cc.Value);
                     }
-                Chan.Dispose();
+                cc.Dispose();
                 }
             }
 

@@ -26,7 +26,7 @@ namespace TTR_01
             this.lbInD5 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.lbInD6 = new System.Windows.Forms.Label();
-            this.lb = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
             this.lbAvrp = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -143,14 +143,14 @@ namespace TTR_01
             this.lbInD6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbInD6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lbType_MouseDown);
             // 
-            // lb
+            // label6
             // 
-            this.lb.AutoSize = true;
-            this.lb.Location = new System.Drawing.Point(16, 189);
-            this.lb.Name = "lb";
-            this.lb.Size = new System.Drawing.Size(28, 13);
-            this.lb.TabIndex = 6;
-            this.lb.Text = "АВР";
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(16, 189);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(28, 13);
+            this.label6.TabIndex = 6;
+            this.label6.Text = "АВР";
             // 
             // lbAvrp
             // 
@@ -266,7 +266,7 @@ namespace TTR_01
             this.Controls.Add(this.lbTdel);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.lbInD5);
-            this.Controls.Add(this.lb);
+            this.Controls.Add(this.label6);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.lbMode);
             this.Controls.Add(this.label5);
@@ -291,7 +291,7 @@ namespace TTR_01
         private System.Windows.Forms.Label lbInD5;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label lbInD6;
-        private System.Windows.Forms.Label lb;
+        private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label lbAvrp;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label7;

@@ -132,18 +132,18 @@ namespace TTR_01
         /// Get_Pump asks for (32 bytes). Bytes 16 to 23 are not used; the two 32-bit values start
         /// at bytes 24 and 28.
         /// </summary>
-        private void Update_Pump(byte[] bbb)
+        private void Update_Pump(byte[] answer)
         {
-            PumpType = Utils.be2u16(bbb, 0);
-            PumpMode = Utils.be2u16(bbb, 2);
-            PumpInD5 = Utils.be2u16(bbb, 4);
-            PumpInD6 = Utils.be2u16(bbb, 6);
-            PumpAvrp = Utils.be2u16(bbb, 8);
-            PumpTdel = Utils.be2u16(bbb, 10);
-            PumpTlim = Utils.be2u16(bbb, 12);
-            PumpTrst = Utils.be2u16(bbb, 14);
-            PumpTime = (int)Utils.be2u32(bbb, 24);
-            PumpHash = (int)Utils.be2u32(bbb, 28);
+            PumpType = Utils.be2u16(answer, 0);
+            PumpMode = Utils.be2u16(answer, 2);
+            PumpInD5 = Utils.be2u16(answer, 4);
+            PumpInD6 = Utils.be2u16(answer, 6);
+            PumpAvrp = Utils.be2u16(answer, 8);
+            PumpTdel = Utils.be2u16(answer, 10);
+            PumpTlim = Utils.be2u16(answer, 12);
+            PumpTrst = Utils.be2u16(answer, 14);
+            PumpTime = (int)Utils.be2u32(answer, 24);
+            PumpHash = (int)Utils.be2u32(answer, 28);
         }
 
         private void Pump_Text()
@@ -167,13 +167,13 @@ namespace TTR_01
             mainForm.GetHoldingRegisters(41300, 1300, 16);
         }
 
-        internal void OnGet_Pump(bool NotError, byte[] bbb)
+        internal void OnGet_Pump(bool NotError, byte[] answer)
         {
             // On a failed read the fields and labels keep their old values; the result is still
             // reported.
             if (NotError)
             {
-                Update_Pump(bbb);
+                Update_Pump(answer);
                 Pump_Text();
             }
             mainForm.On_Param(41300, NotError);

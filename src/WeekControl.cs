@@ -201,47 +201,47 @@ namespace TTR_01 {
         /// day-major with four per day. Then a 32-bit time at 56 and a 32-bit hash at 60. That
         /// makes 32 registers, matching the count requested in Get_Week.
         /// </summary>
-        private void Update_Week( byte[] bbb ) {
+        private void Update_Week( byte[] answer ) {
 
-            WeekData[0, 0] = Utils.be2u16( bbb, 0 );
-            WeekData[0, 1] = Utils.be2u16( bbb, 2 );
-            WeekData[0, 2] = Utils.be2u16( bbb, 4 );
-            WeekData[0, 3] = Utils.be2u16( bbb, 6 );
+            WeekData[0, 0] = Utils.be2u16( answer, 0 );
+            WeekData[0, 1] = Utils.be2u16( answer, 2 );
+            WeekData[0, 2] = Utils.be2u16( answer, 4 );
+            WeekData[0, 3] = Utils.be2u16( answer, 6 );
 
-            WeekData[1, 0] = Utils.be2u16( bbb, 8 );
-            WeekData[1, 1] = Utils.be2u16( bbb, 10 );
-            WeekData[1, 2] = Utils.be2u16( bbb, 12 );
-            WeekData[1, 3] = Utils.be2u16( bbb, 14 );
+            WeekData[1, 0] = Utils.be2u16( answer, 8 );
+            WeekData[1, 1] = Utils.be2u16( answer, 10 );
+            WeekData[1, 2] = Utils.be2u16( answer, 12 );
+            WeekData[1, 3] = Utils.be2u16( answer, 14 );
 
-            WeekData[2, 0] = Utils.be2u16( bbb, 16 );
-            WeekData[2, 1] = Utils.be2u16( bbb, 18 );
-            WeekData[2, 2] = Utils.be2u16( bbb, 20 );
-            WeekData[2, 3] = Utils.be2u16( bbb, 22 );
+            WeekData[2, 0] = Utils.be2u16( answer, 16 );
+            WeekData[2, 1] = Utils.be2u16( answer, 18 );
+            WeekData[2, 2] = Utils.be2u16( answer, 20 );
+            WeekData[2, 3] = Utils.be2u16( answer, 22 );
 
-            WeekData[3, 0] = Utils.be2u16( bbb, 24 );
-            WeekData[3, 1] = Utils.be2u16( bbb, 26 );
-            WeekData[3, 2] = Utils.be2u16( bbb, 28 );
-            WeekData[3, 3] = Utils.be2u16( bbb, 30 );
+            WeekData[3, 0] = Utils.be2u16( answer, 24 );
+            WeekData[3, 1] = Utils.be2u16( answer, 26 );
+            WeekData[3, 2] = Utils.be2u16( answer, 28 );
+            WeekData[3, 3] = Utils.be2u16( answer, 30 );
 
-            WeekData[4, 0] = Utils.be2u16( bbb, 32 );
-            WeekData[4, 1] = Utils.be2u16( bbb, 34 );
-            WeekData[4, 2] = Utils.be2u16( bbb, 36 );
-            WeekData[4, 3] = Utils.be2u16( bbb, 38 );
+            WeekData[4, 0] = Utils.be2u16( answer, 32 );
+            WeekData[4, 1] = Utils.be2u16( answer, 34 );
+            WeekData[4, 2] = Utils.be2u16( answer, 36 );
+            WeekData[4, 3] = Utils.be2u16( answer, 38 );
 
-            WeekData[5, 0] = Utils.be2u16( bbb, 40 );
-            WeekData[5, 1] = Utils.be2u16( bbb, 42 );
-            WeekData[5, 2] = Utils.be2u16( bbb, 44 );
-            WeekData[5, 3] = Utils.be2u16( bbb, 46 );
+            WeekData[5, 0] = Utils.be2u16( answer, 40 );
+            WeekData[5, 1] = Utils.be2u16( answer, 42 );
+            WeekData[5, 2] = Utils.be2u16( answer, 44 );
+            WeekData[5, 3] = Utils.be2u16( answer, 46 );
 
-            WeekData[6, 0] = Utils.be2u16( bbb, 48 );
-            WeekData[6, 1] = Utils.be2u16( bbb, 50 );
-            WeekData[6, 2] = Utils.be2u16( bbb, 52 );
-            WeekData[6, 3] = Utils.be2u16( bbb, 54 );
+            WeekData[6, 0] = Utils.be2u16( answer, 48 );
+            WeekData[6, 1] = Utils.be2u16( answer, 50 );
+            WeekData[6, 2] = Utils.be2u16( answer, 52 );
+            WeekData[6, 3] = Utils.be2u16( answer, 54 );
 
             // The unsigned 32-bit values are cast to Int32 without range checks, so values above
             // int.MaxValue become negative. The bit pattern still round-trips through the table.
-            WeekTime = (Int32) Utils.be2u32( bbb, 56 );
-            WeekHash = (Int32) Utils.be2u32( bbb, 60 );
+            WeekTime = (Int32) Utils.be2u32( answer, 56 );
+            WeekHash = (Int32) Utils.be2u32( answer, 60 );
         }
 
         private void Week_Text() {
@@ -289,13 +289,13 @@ namespace TTR_01 {
         internal void Get_Week() {
             // Reads 32 registers starting at 41600 - 40000 = 1600. That block holds the 28 day
             // values plus two 32-bit words.
-            mainForm.GetHoldingRegisters( 41600, (UInt16) ( 41600 - 40000 ), 32 );
+            mainForm.GetHoldingRegisters( 41600, 41600 - 40000, 32 );
         }
 
-        internal void OnGet_Week( bool NotError, byte[] bbb ) {
+        internal void OnGet_Week( bool NotError, byte[] answer ) {
 
             if ( NotError ) {
-                Update_Week( bbb );
+                Update_Week( answer );
                 Week_Text();
             }
 
@@ -315,11 +315,10 @@ namespace TTR_01 {
 
         private void changeToolStripMenuItem_Click( object sender, EventArgs e ) {
             // Label tags run 41601..41628 in row-major order, tag = 41601 + 4*day + column. For
-            // example, lbWeek21 has tag 41610, so offset 9 gives x = 9 / 4 = 2 (day) and y = 9 % 4
-            // = 1 (column).
-            int y = ( ChangeTag - 41601 ) % 4;
-            int x = ( ChangeTag - 41601 ) / 4;
-            ChangeWeek cw = new ChangeWeek( WeekData[x, y] );
+            // example, lbWeek21 has tag 41610, so offset 9 gives day = 9 / 4 = 2 and column = 9 % 4 = 1.
+            int column = ( ChangeTag - 41601 ) % 4;
+            int day = ( ChangeTag - 41601 ) / 4;
+            ChangeWeek cw = new ChangeWeek( WeekData[day, column] );
 
             if ( DialogResult.OK == cw.ShowDialog() ) {
                 // The register address is the tag minus 40001, so tag 41610 writes register 1609.
