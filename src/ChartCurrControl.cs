@@ -33,17 +33,17 @@ namespace TTR_01
 		/// Stamps the sample with the moment it arrives, with the weekday 1..7 (Monday = 1) in
 		/// bits 0..2 like an archive stamp.
 		/// </summary>
-		public void AddSample(int[] ttt)
+		public void AddSample(int[] temprs)
 		{
 			DateTime now = DateTime.Now;
 			DataRow row = dataTable.NewRow();
 
 			row["Time"] = Utils.FromDateTime(now) | (((int)now.DayOfWeek + 6) % 7 + 1);
-			row["t0"] = ttt[0];
-			row["t1"] = ttt[1];
-			row["t2"] = ttt[2];
-			row["t3"] = ttt[3];
-			row["t4"] = ttt[4];
+			row["t0"] = temprs[0];
+			row["t1"] = temprs[1];
+			row["t2"] = temprs[2];
+			row["t3"] = temprs[3];
+			row["t4"] = temprs[4];
 
 			dataTable.Rows.InsertAt(row, 0);
 			CreateChartData(dataTable);

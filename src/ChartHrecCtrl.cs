@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Drawing = System.Drawing;
 
 namespace TTR_01 {
 	public class ChartHrecCtrl : UserControl {
@@ -28,8 +27,8 @@ namespace TTR_01 {
 			internal int wd;
 			//-------------
 			internal ChartDataStruct(int t, int dt) {
-				tt = new int[5];
-				for (int i = 0; i < 5; i++) {
+				tt = new int[N_CHARTS];
+				for (int i = 0; i < N_CHARTS; i++) {
 					tt[i] = t;
 				}
 				// The packed time holds the year from bit 25 up, the month in bits 21-24, the day
@@ -134,7 +133,7 @@ namespace TTR_01 {
 					// by year, month, day and hour only. Each whole hour between the expected hour
 					// and this row adds a gap point with every reading at T_ERR. A row at or
 					// before the expected hour adds no gap and is appended as is.
-					while ((int)(dStop & (~0x7FF)) < (int)(dt & (~0x7FF))) {
+					while ((dStop & ~0x7FF) < (dt & ~0x7FF)) {
 						ChartDataList.Add(new ChartDataStruct(T_ERR, dStop));
 						dStop = Utils.IncrementHour(dStop);
 					}
@@ -161,64 +160,64 @@ namespace TTR_01 {
 			// below YLimMin.
 			YLimMax = -100 * 64;            //температура минус 64 градуса 
 			YLimMin = 250 * 100;            //температура плюс 250 градусов
-			foreach (ChartDataStruct dd in ChartDataList) {
+			foreach (ChartDataStruct data in ChartDataList) {
 				//проверяем t0
-				if (checkBoxes[0] && (dd.tt[0] > T_ERR)) {
-					if (dd.tt[0] < YLimMin)
-						YLimMin = dd.tt[0];
-					if (dd.tt[0] > YLimMax)
-						YLimMax = dd.tt[0];
+				if (checkBoxes[0] && (data.tt[0] > T_ERR)) {
+					if (data.tt[0] < YLimMin)
+						YLimMin = data.tt[0];
+					if (data.tt[0] > YLimMax)
+						YLimMax = data.tt[0];
 				}
 				//проверяем t1
-				if (checkBoxes[1] && (dd.tt[1] > T_ERR)) {
-					if (dd.tt[1] < YLimMin)
-						YLimMin = dd.tt[1];
-					if (dd.tt[1] > YLimMax)
-						YLimMax = dd.tt[1];
+				if (checkBoxes[1] && (data.tt[1] > T_ERR)) {
+					if (data.tt[1] < YLimMin)
+						YLimMin = data.tt[1];
+					if (data.tt[1] > YLimMax)
+						YLimMax = data.tt[1];
 				}
 				//проверяем t2
-				if (checkBoxes[2] && (dd.tt[2] > T_ERR)) {
-					if (dd.tt[2] < YLimMin)
-						YLimMin = dd.tt[2];
-					if (dd.tt[2] > YLimMax)
-						YLimMax = dd.tt[2];
+				if (checkBoxes[2] && (data.tt[2] > T_ERR)) {
+					if (data.tt[2] < YLimMin)
+						YLimMin = data.tt[2];
+					if (data.tt[2] > YLimMax)
+						YLimMax = data.tt[2];
 				}
 				//проверяем t3
-				if (checkBoxes[3] && (dd.tt[3] > T_ERR)) {
-					if (dd.tt[3] < YLimMin)
-						YLimMin = dd.tt[3];
-					if (dd.tt[3] > YLimMax)
-						YLimMax = dd.tt[3];
+				if (checkBoxes[3] && (data.tt[3] > T_ERR)) {
+					if (data.tt[3] < YLimMin)
+						YLimMin = data.tt[3];
+					if (data.tt[3] > YLimMax)
+						YLimMax = data.tt[3];
 				}
 				//проверяем t4
-				if (checkBoxes[4] && (dd.tt[4] > T_ERR)) {
-					if (dd.tt[4] < YLimMin)
-						YLimMin = dd.tt[4];
-					if (dd.tt[4] > YLimMax)
-						YLimMax = dd.tt[4];
+				if (checkBoxes[4] && (data.tt[4] > T_ERR)) {
+					if (data.tt[4] < YLimMin)
+						YLimMin = data.tt[4];
+					if (data.tt[4] > YLimMax)
+						YLimMax = data.tt[4];
 				}
 			}
 			//определим величину деления Y Tick
 			//Y Tick
-			int TC = 10;
+			int ytick = 10;
 			//
-			int dt = YLimMax - YLimMin;
-			if (dt <= 500) {
-				TC = 100;
-			} else if (dt <= 1000) {
-				TC = 200;
-			} else if (dt <= 2000) {
-				TC = 500;
-			} else if (dt <= 5000) {
-				TC = 1000;
+			int spread = YLimMax - YLimMin;
+			if (spread <= 500) {
+				ytick = 100;
+			} else if (spread <= 1000) {
+				ytick = 200;
+			} else if (spread <= 2000) {
+				ytick = 500;
+			} else if (spread <= 5000) {
+				ytick = 1000;
 			} else {
-				TC = 2000;
+				ytick = 2000;
 			}
-			// This adds half a tick of headroom on each side. Example: readings of 1830..2410 give
-			// a spread of 580, a tick of 200 and limits of 1730..2510.
-			YLimMax += TC / 2;
-			YLimMin -= TC / 2;
-			YTick = TC;
+			// This adds half a ytick of headroom on each side. Example: readings of 1830..2410 give
+			// a spread of 580, a ytick of 200 and limits of 1730..2510.
+			YLimMax += ytick / 2;
+			YLimMin -= ytick / 2;
+			YTick = ytick;
 		}
 
 		/// <summary>
@@ -234,19 +233,19 @@ namespace TTR_01 {
 
 		private void DrawChart(Graphics g) {
 			// Called only when SectionCount > 0, so the first MoveNext always finds a point.
-			IEnumerator<ChartDataStruct> N = ChartDataList.GetEnumerator();
-			N.Reset();
+			IEnumerator<ChartDataStruct> en = ChartDataList.GetEnumerator();
+			en.Reset();
 			int i = 0;
-			N.MoveNext();
-			ChartDataStruct pData = N.Current;
+			en.MoveNext();
+			ChartDataStruct pData = en.Current;
 			ChartDataStruct dData = new ChartDataStruct();	//предусмотрим, если N1=N2
 			ChartDataStruct mData = new ChartDataStruct();	//предусмотрим, если N1=N2
 			PointF[] markerPoints = new PointF[N_CHARTS];
 			// Each step draws the segment from pData to dData only when both ends hold readings,
 			// so gaps break the line. Marker values come from pData alone, so index SectionCount
 			// never gets a marker circle.
-			while (N.MoveNext()) {
-				dData = N.Current;
+			while (en.MoveNext()) {
+				dData = en.Current;
 				for (int ii = 0; ii < N_CHARTS; ii++) {
 					if (checkBoxes[ii] && (pData.tt[ii] > T_ERR)) {
 						if (IsMarkerEnable && (i == MarkerX)) {
@@ -290,21 +289,21 @@ namespace TTR_01 {
 			using (Pen pen = new Pen(Color.LightGray, 1)) {
 				pen.DashStyle = DashStyle.Dash;
 				//sculpt dates
-				int NN = 0;
-				// The label step keeps the axis to about eight dates. 48 sections give an NN of 6,
-				// with labels at 0, 6, ..., 48. From 21 sections on, NN is at least 3 and never
+				int step = 0;
+				// The label step keeps the axis to about eight dates. 48 sections give a step of 6,
+				// with labels at 0, 6, ..., 48. From 21 sections on, step is at least 3 and never
 				// zero.
 				if (SectionCount < 8)
-					NN = 1;
+					step = 1;
 				else if (SectionCount < 13)
-					NN = 2;
+					step = 2;
 				else if (SectionCount < 21)
-					NN = 4;
+					step = 4;
 				else
-					NN = SectionCount / 7;
+					step = SectionCount / 7;
 				int i = 0;
 				foreach (ChartDataStruct D in ChartDataList) {
-					if (i % NN == 0) {
+					if (i % step == 0) {
 						// A line at index 0 would lie on the frame's left edge.
 						if (i > 0) {
 							g.DrawLine(pen, Chart2D(i, YLimMax), Chart2D(i, YLimMin));
@@ -332,12 +331,12 @@ namespace TTR_01 {
 					//draw Marker text
 					pen.DashStyle = DashStyle.Solid;
 
-					SizeF T = g.MeasureString(MarkDate, this.Font);
+					SizeF textSize = g.MeasureString(MarkDate, this.Font);
 					PointF P = Chart2D(MarkerX, YLimMin);
-					P.X -= T.Width / 2;
-					P.Y -= T.Height;
-					g.DrawRectangle(pen, P.X, P.Y, T.Width, T.Height);
-					g.FillRectangle(Brushes.WhiteSmoke, P.X, P.Y, T.Width, T.Height);
+					P.X -= textSize.Width / 2;
+					P.Y -= textSize.Height;
+					g.DrawRectangle(pen, P.X, P.Y, textSize.Width, textSize.Height);
+					g.FillRectangle(Brushes.WhiteSmoke, P.X, P.Y, textSize.Width, textSize.Height);
 					g.DrawString(MarkDate, this.Font, Brushes.Black, P, StrF);
 				}
 			}
@@ -390,10 +389,10 @@ namespace TTR_01 {
 				// its index as the series number. The two match only while every text is
 				// non-empty.
 				if (textBoxes[i].Length > 0) {
-					SizeF szEli = g.MeasureString(textBoxes[i], this.Font);
+					SizeF szText = g.MeasureString(textBoxes[i], this.Font);
 					PointF pt = new PointF(X, Y);
 					// The hit circle's diameter equals the text height.
-					RectangleF rct = new RectangleF(pt, new SizeF(szEli.Height, szEli.Height));
+					RectangleF rct = new RectangleF(pt, new SizeF(szText.Height, szText.Height));
 					MouseRect.Add(rct);
 					using (SolidBrush brush = new SolidBrush(colorBoxes[i])) {
 						if (checkBoxes[i]) {
@@ -403,7 +402,7 @@ namespace TTR_01 {
 								g.DrawEllipse(pen, rct);
 							}
 						}
-						pt.X += szEli.Height;
+						pt.X += szText.Height;
 						g.DrawString(textBoxes[i], this.Font, brush, pt);
 					}
 				}
@@ -492,7 +491,7 @@ namespace TTR_01 {
 				if (IsInRectLegend(e.Location)) {
 					IsLegendCaptured = true;
 					PointLegendCaptured = e.Location;	//точка захвата
-				} else {	//мы не попали в LegendRect
+				} else {	//мы не попали в RectLegend
 					// Reached only outside the legend, which takes precedence. The marker is
 					// captured only when the click lies within 1/64 of the plot width of it, about
 					// 7.5 px each side at 480 px.
@@ -500,11 +499,11 @@ namespace TTR_01 {
 						//определим координату курсора
 						float x = e.Location.X - ChartPA.X;
 						//реальное положение курсора приведем к 0..1
-						float xx = x / ChartPA.Width;
+						float mousePos = x / ChartPA.Width;
 						//положение метки в координатах 0..1
-						float yy = (float)MarkerX / (float)SectionCount;
+						float markerPos = (float)MarkerX / (float)SectionCount;
 						//если положение курсора мыши близко к положению метки, то захватываем метку
-						if (Math.Abs(xx - yy) < (1 / 64.0)) {
+						if (Math.Abs(mousePos - markerPos) < (1 / 64.0)) {
 							IsMarkerCaptured = true;
 						} else {
 							IsMarkerCaptured = false;
@@ -540,7 +539,7 @@ namespace TTR_01 {
 
 		private void Chart_MouseUp(object sender, MouseEventArgs e) {
 			if (e.Button == MouseButtons.Left) {
-				IsMarkerCaptured = false;		//захват метки курсора alt + мышь
+				IsMarkerCaptured = false;		//захват метки курсора
 				IsLegendCaptured = false;		//захват легенды
 				// This runs on every left release, so a legend drag that ends over a circle also
 				// toggles that series.

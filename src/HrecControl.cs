@@ -34,7 +34,7 @@ namespace TTR_01
 		private DataGridViewTextBoxColumn Maxd;
 		private DataGridViewTextBoxColumn Rmsd;
 		private ContextMenuStrip contextMenuStrip;
-		private ToolStripMenuItem ToolStripMenuItem1;
+		private ToolStripMenuItem leaveInRangeContextItem;
 
 		public HrecControl()
 		{
@@ -76,8 +76,7 @@ namespace TTR_01
 		public DataTable Get_DataTable()
 		{
 			// The caller gets a copy, so changes to it do not reach this control.
-			DataTable result = dataTable.Copy();	// переносим все в БД
-			return result;
+			return dataTable.Copy();	// переносим все в БД
 		}
 
 		/// <summary>
@@ -172,7 +171,7 @@ namespace TTR_01
 				{
 					for (int i = 0; i < 896; i++)
 					{
-						DataRow row = (DataRow) dataTable.Rows[i];
+						DataRow row = dataTable.Rows[i];
 						if ((Int32) row["Nrec"] == (num - 1))
 						{
 							dataTable.Rows.RemoveAt(i);	// удаляем из таблицы
@@ -193,37 +192,37 @@ namespace TTR_01
 			dataGridView.Rows.Clear();
 		}
 
-		public void AddRecord(Int32 recNum, Byte[] bbb)
+		public void AddRecord(Int32 recNum, Byte[] record)
 		{
 			// A record is added only when byte 31 is zero; any other value is skipped without a
 			// message. The buffer must hold at least 32 bytes.
-			if (bbb[31] == 0)
+			if (record[31] == 0)
 			{
 				DataRow row = dataTable.NewRow();
 				row["Nrec"] = recNum;
-				row["Time"] = Utils.be2u32(bbb, 0);
-				row["Errs"] = (Int32)bbb[15];
-				row["Evns"] = (Int32)bbb[14];
-				row["t0"] = Utils.be2i16(bbb, 4);
-				row["t1"] = Utils.be2i16(bbb, 6);
-				row["t2"] = Utils.be2i16(bbb, 8);
-				row["t3"] = Utils.be2i16(bbb, 10);
-				row["t4"] = Utils.be2i16(bbb, 12);
+				row["Time"] = Utils.be2u32(record, 0);
+				row["Errs"] = (Int32)record[15];
+				row["Evns"] = (Int32)record[14];
+				row["t0"] = Utils.be2i16(record, 4);
+				row["t1"] = Utils.be2i16(record, 6);
+				row["t2"] = Utils.be2i16(record, 8);
+				row["t3"] = Utils.be2i16(record, 10);
+				row["t4"] = Utils.be2i16(record, 12);
 				// Byte 30 carries two nibbles: 0xA3 gives Inpt 3 and Outp 10.
-				row["Inpt"] = (Int32) bbb[30] & 0x0F;
-				row["Outp"] = (Int32) bbb[30] >> 4;
-				row["Tc1"] = Utils.be2u16(bbb, 16);
-				row["Tc2"] = Utils.be2u16(bbb, 18);
-				row["Tp1"] = Utils.be2u16(bbb, 20);
-				row["Tp2"] = Utils.be2u16(bbb, 22);
+				row["Inpt"] = record[30] & 0x0F;
+				row["Outp"] = record[30] >> 4;
+				row["Tc1"] = Utils.be2u16(record, 16);
+				row["Tc2"] = Utils.be2u16(record, 18);
+				row["Tp1"] = Utils.be2u16(record, 20);
+				row["Tp2"] = Utils.be2u16(record, 22);
 				// Byte 28 holds TypC in the high nibble and TypP in the low one; byte 29 splits
 				// the same way into ModC and ModP.
-				row["TypC"] = (Int32) bbb[28] >> 4;
-				row["TypP"] = (Int32) bbb[28] & 0x0F;
-				row["ModC"] = (Int32) bbb[29] >> 4;
-				row["ModP"] = (Int32) bbb[29] & 0x0F;
-				row["Maxd"] = Utils.be2i16(bbb, 24);
-				row["Rmsd"] = Utils.be2i16(bbb, 26);
+				row["TypC"] = record[28] >> 4;
+				row["TypP"] = record[28] & 0x0F;
+				row["ModC"] = record[29] >> 4;
+				row["ModP"] = record[29] & 0x0F;
+				row["Maxd"] = Utils.be2i16(record, 24);
+				row["Rmsd"] = Utils.be2i16(record, 26);
 
 				try
 				{
@@ -248,12 +247,12 @@ namespace TTR_01
 
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
-				DataRow row = (DataRow)dataTable.Rows[i];
+				DataRow row = dataTable.Rows[i];
 				Int32 tm = (Int32)(row["Time"]);
 				// Only the stamp with its low five bits cleared is compared, so records differing
 				// only in those bits fall in or out together; for example 0x1234 compares as
 				// 0x1220. Both bounds are inclusive.
-				tm &= (Int32)(~0x1F);
+				tm &= ~0x1F;
 
 				if (tm >= Tfrom && tm <= Tto)
 				{
@@ -339,13 +338,13 @@ namespace TTR_01
 			ExcelClass excl = new ExcelClass();
 			excl.OpenExcel();
 
-			object obj = excl.OpenOnTemplate(Application.StartupPath + "\\шаблон TTR-01.xls");
-			if (obj == null)
+			object oWorksheet = excl.OpenOnTemplate(Application.StartupPath + "\\шаблон TTR-01.xls");
+			if (oWorksheet == null)
 				return false;
 
 			try
 			{
-				excl.SetValue(obj, "D4", sNumber);
+				excl.SetValue(oWorksheet, "D4", sNumber);
 				// Data rows start at sheet row 10 and D4 receives the number. After each record a
 				// row is inserted at the next position, so the template content below the data is
 				// pushed down. Maxd and Rmsd are not exported.
@@ -353,61 +352,61 @@ namespace TTR_01
 
 				foreach (DataRow row in dataTable.Rows)
 				{
-					excl.SetValue(obj, "B" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "B" + rowNum.ToString("D2"),
 									   Utils.DateTimeFromInt((Int32)row["Time"]));
 
-					excl.SetValue(obj, "C" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "C" + rowNum.ToString("D2"),
 									Utils.ArchTemprToString((Int32)row["t0"]));
 
-					excl.SetValue(obj, "D" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "D" + rowNum.ToString("D2"),
 									Utils.ArchTemprToString((Int32)row["t1"]));
 
-					excl.SetValue(obj, "E" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "E" + rowNum.ToString("D2"),
 									Utils.ArchTemprToString((Int32)row["t2"]));
 
-					excl.SetValue(obj, "F" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "F" + rowNum.ToString("D2"),
 									Utils.ArchTemprToString((Int32)row["t3"]));
 
-					excl.SetValue(obj, "G" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "G" + rowNum.ToString("D2"),
 									Utils.ArchTemprToString((Int32)row["t4"]));
 
-					excl.SetValue(obj, "H" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "H" + rowNum.ToString("D2"),
 									Utils.ArchInptToString((Int32)row["Inpt"]));
 
-					excl.SetValue(obj, "I" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "I" + rowNum.ToString("D2"),
 									Utils.ArchOutpToString((Int32)row["Outp"]));
 
-					excl.SetValue(obj, "J" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "J" + rowNum.ToString("D2"),
 									Utils.ArchErrsToString((Int32)row["Errs"]));
 
-					excl.SetValue(obj, "K" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "K" + rowNum.ToString("D2"),
 									Utils.ArchEvnsToString((Int32)row["Evns"]));
 
-					excl.SetValue(obj, "L" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "L" + rowNum.ToString("D2"),
 						            Utils.ArchReleToString((Int32) row["Tc1"]));
 
-					excl.SetValue(obj, "M" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "M" + rowNum.ToString("D2"),
 									Utils.ArchReleToString((Int32)row["Tc2"]));
 
-					excl.SetValue(obj, "N" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "N" + rowNum.ToString("D2"),
 									Utils.ArchReleToString((Int32)row["Tp1"]));
 
-					excl.SetValue(obj, "O" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "O" + rowNum.ToString("D2"),
 									Utils.ArchReleToString((Int32)row["Tp2"]));
 
-					excl.SetValue(obj, "P" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "P" + rowNum.ToString("D2"),
 									Utils.ContTypeToString((Int32)row["TypC"]));
 
-					excl.SetValue(obj, "Q" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "Q" + rowNum.ToString("D2"),
 									Utils.ContModeToString((Int32)row["TypC"], (Int32)row["ModC"]));	// x зависит от TypC
 
-					excl.SetValue(obj, "R" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "R" + rowNum.ToString("D2"),
 									Utils.PumpTypeToString((Int32)row["TypP"]));
 
-					excl.SetValue(obj, "S" + rowNum.ToString("D2"),
+					excl.SetValue(oWorksheet, "S" + rowNum.ToString("D2"),
 									Utils.PumpModeToString((Int32)row["ModP"]));
 					rowNum++;
-					excl.InsertRow(obj, "B" + rowNum.ToString("D2") + ":S" + rowNum.ToString("D2"));
+					excl.InsertRow(oWorksheet, "B" + rowNum.ToString("D2") + ":S" + rowNum.ToString("D2"));
 
 				}
 				// The workbook is saved next to the executable as "TTR-01_" followed by the
@@ -432,19 +431,18 @@ namespace TTR_01
 			// Trimming is offered only when there are at least two records.
 			if (rowCnt > 1)
 			{
-				// The local names are swapped relative to the pickers. The From picker starts at
-				// the last record's time, the To picker at the first record's time, and the From
-				// value is passed as the range start.
-				DateTime dtTo = Utils.DateTimeFromInt((Int32) dataTable.Rows[rowCnt - 1]["Time"]);
-				DateTime dtFrom = Utils.DateTimeFromInt((Int32) dataTable.Rows[0]["Time"]);
+				// The table is newest first, so the From picker starts at the last record's time
+				// and the To picker at the first record's time.
+				DateTime dtFrom = Utils.DateTimeFromInt((Int32) dataTable.Rows[rowCnt - 1]["Time"]);
+				DateTime dtTo = Utils.DateTimeFromInt((Int32) dataTable.Rows[0]["Time"]);
 				TimeRangeForm frm = new TimeRangeForm();
-				frm.dateTimePickerFrom.Value = dtTo;
-				frm.dateTimePickerTo.Value = dtFrom;
+				frm.dateTimePickerFrom.Value = dtFrom;
+				frm.dateTimePickerTo.Value = dtTo;
 				if (DialogResult.OK == frm.ShowDialog())
 				{
-					dtTo = frm.dateTimePickerFrom.Value;
-					dtFrom = frm.dateTimePickerTo.Value;
-					DeleteUnnecessaryRows(dtTo, dtFrom);
+					dtFrom = frm.dateTimePickerFrom.Value;
+					dtTo = frm.dateTimePickerTo.Value;
+					DeleteUnnecessaryRows(dtFrom, dtTo);
 				}
 				frm.Dispose();
 			}
@@ -502,7 +500,7 @@ namespace TTR_01
 			this.Maxd = new DataGridViewTextBoxColumn();
 			this.Rmsd = new DataGridViewTextBoxColumn();
 			this.contextMenuStrip = new ContextMenuStrip(this.components);
-			this.ToolStripMenuItem1 = new ToolStripMenuItem();
+			this.leaveInRangeContextItem = new ToolStripMenuItem();
 			((System.ComponentModel.ISupportInitialize)(this.dataGridView)).BeginInit();
 			this.contextMenuStrip.SuspendLayout();
 			this.SuspendLayout();
@@ -751,16 +749,16 @@ namespace TTR_01
 			// contextMenuStrip
 			// 
 			this.contextMenuStrip.Items.AddRange(new ToolStripItem[] {
-				this.ToolStripMenuItem1});
+				this.leaveInRangeContextItem});
 			this.contextMenuStrip.Name = "contextMenuStrip";
 			this.contextMenuStrip.Size = new Size(204, 26);
 			// 
-			// ToolStripMenuItem1
+			// leaveInRangeContextItem
 			// 
-			this.ToolStripMenuItem1.Name = "ToolStripMenuItem1";
-			this.ToolStripMenuItem1.Size = new Size(203, 22);
-			this.ToolStripMenuItem1.Text = "оставить в диапазоне ...";
-			this.ToolStripMenuItem1.Click += new EventHandler(this.leaveInRangeContextItem_Click);
+			this.leaveInRangeContextItem.Name = "leaveInRangeContextItem";
+			this.leaveInRangeContextItem.Size = new Size(203, 22);
+			this.leaveInRangeContextItem.Text = "оставить в диапазоне ...";
+			this.leaveInRangeContextItem.Click += new EventHandler(this.leaveInRangeContextItem_Click);
 			// 
 			// HrecControl
 			// 

@@ -74,7 +74,7 @@ namespace TTR_01
         // Номер прибора
         string DeviceNumber;
         // Наименование прибора
-        string DevicenName;
+        string DeviceName;
 
         // Данные для печати графика
         List<ChartDataStruct> ChartDataList = new List<ChartDataStruct>();
@@ -145,7 +145,7 @@ namespace TTR_01
             dataTable = table;
             ContType = contType;
             DeviceNumber = deviceNumber;
-            DevicenName = deviceName;
+            DeviceName = deviceName;
             // charts must hold at least N_CHARTS flags. The flags are copied, so later changes by
             // the caller do not affect the printout.
             for (int i = 0; i < N_CHARTS; i++)
@@ -221,7 +221,7 @@ namespace TTR_01
                         SizeF txS = g.MeasureString("Организация _________________________________________", txFont);
                         prRect.Height = txS.Height;
                         sfSR.Alignment = StringAlignment.Near;
-                        g.DrawString("Прибор " + DevicenName + " № " + DeviceNumber, txFont, brshB, prRect, sfSR);
+                        g.DrawString("Прибор " + DeviceName + " № " + DeviceNumber, txFont, brshB, prRect, sfSR);
                         prRect.Y += txS.Height;
                         g.DrawString("Тип контура:  \"" + ContType + "\"", txFont, brshB, prRect, sfSR);
                         prRect.Y += txS.Height;
@@ -252,7 +252,7 @@ namespace TTR_01
                         prRect.Height = g.MeasureString("Arial", txFont).Height;
                         // Номер страницы
                         sfSR.Alignment = StringAlignment.Far;
-                        g.DrawString(string.Format("{0} №{1}  стр.{2}", DevicenName, DeviceNumber, PrintPage + 1), txFont, brshB, prRect, sfSR);
+                        g.DrawString(string.Format("{0} №{1}  стр.{2}", DeviceName, DeviceNumber, PrintPage + 1), txFont, brshB, prRect, sfSR);
                         prRect.Y += g.MeasureString("Arial", txFont).Height;
                         prRect.Width = rect.Width - 78.74F - 39.37F;
                     }
@@ -324,7 +324,7 @@ namespace TTR_01
                     g.DrawLine(penB, prRect.X + prRect.Width, prRect.Y, prRect.X + prRect.Width,
                         prRect.Y + g.MeasureString("Arial", txFont).Height * 2);
                     // The header band is two lines tall, and rows start a quarter line below it.
-                    prRect.Y += g.MeasureString("Arial", txFont).Height * (float)2.25;
+                    prRect.Y += g.MeasureString("Arial", txFont).Height * 2.25F;
 
                     // A first page always starts from row 0.
                     if (PrintPage == 0)
@@ -384,7 +384,7 @@ namespace TTR_01
                             g.MeasureString("Arial", txFont).Height), sfSR);
                         // Ошибки
                         lX += 98.425F;
-                        g.DrawString(Utils.ArchErrsToString((int)row["Errs"]), txFont, brshB, new RectangleF(prRect.X + lX, prRect.Y, (float)(prRect.Right - prRect.X - lX),
+                        g.DrawString(Utils.ArchErrsToString((int)row["Errs"]), txFont, brshB, new RectangleF(prRect.X + lX, prRect.Y, prRect.Right - prRect.X - lX,
                             g.MeasureString("Arial", txFont).Height), sfSR);
 
                         prRect.Y += g.MeasureString("Arial", txFont).Height;
@@ -504,14 +504,14 @@ namespace TTR_01
             // range of 1500 gives a tick of 500, and the limits are widened by 250 on each side so
             // no point touches the border.
             int ytick = 10;
-            int temp = YLimMax - YLimMin;
-            if (temp <= 500)
+            int spread = YLimMax - YLimMin;
+            if (spread <= 500)
                 ytick = 100;
-            else if (temp <= 1000)
+            else if (spread <= 1000)
                 ytick = 200;
-            else if (temp <= 2000)
+            else if (spread <= 2000)
                 ytick = 500;
-            else if (temp <= 5000)
+            else if (spread <= 5000)
                 ytick = 1000;
             else
                 ytick = 2000;
@@ -522,7 +522,7 @@ namespace TTR_01
         // Печать
         bool PrintChart(Graphics g, Rectangle rect)
         {
-            RectangleF rectPrint = new RectangleF(rect.Top, rect.Left, rect.Width, rect.Height);
+            RectangleF rectPrint = new RectangleF(rect.Left, rect.Top, rect.Width, rect.Height);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             StringFormat sfCenter = new StringFormat();
             sfCenter.LineAlignment = StringAlignment.Center;
@@ -542,26 +542,26 @@ namespace TTR_01
                     g.DrawString("ГРАФИК ТЕМПЕРАТУР ПОЧАСОВОГО АРХИВА", boldTitleFont, Brushes.Black, new RectangleF(0,
                         0, rectPrint.Width, offs), sfCenter);
                     sfCenter.Alignment = StringAlignment.Near;
-                    g.DrawString("Прибор " + DevicenName + " № " + DeviceNumber, titleFont, Brushes.Black, new RectangleF(
+                    g.DrawString("Прибор " + DeviceName + " № " + DeviceNumber, titleFont, Brushes.Black, new RectangleF(
                         59.055F, offs, rectPrint.Width / 2, szTitleString.Height), sfCenter);
 
-                    offs += (float)szTitleString.Height;
+                    offs += szTitleString.Height;
                     g.DrawString("Тип контура:  \"" + ContType + "\"", titleFont, Brushes.Black, new RectangleF(
                         59.055F, offs, rectPrint.Width / 2, szTitleString.Height), sfCenter);
-                    offs += (float)szTitleString.Height;
+                    offs += szTitleString.Height;
                     g.DrawString("Дата печати:  " + System.DateTime.Now.ToString(), titleFont, Brushes.Black, new RectangleF(
                         59.055F, offs, rectPrint.Width / 2, szTitleString.Height), sfCenter);
                     // Returns to the bottom of the title line, so the right-hand block starts
                     // level with the device line.
                     offs = 59.055115F;
                     g.DrawString("Организация  _______________________________________", titleFont, Brushes.Black, new RectangleF(
-                        rectPrint.Width / (float)1.5, offs, rectPrint.Width / (float)1.5, szTitleString.Height), sfCenter);
-                    offs += (float)szTitleString.Height;
+                        rectPrint.Width / 1.5F, offs, rectPrint.Width / 1.5F, szTitleString.Height), sfCenter);
+                    offs += szTitleString.Height;
                     g.DrawString("Адрес  _____________________________________________", titleFont, Brushes.Black, new RectangleF(
-                        rectPrint.Width / (float)1.5, offs, rectPrint.Width / (float)1.5, szTitleString.Height), sfCenter);
-                    offs += (float)szTitleString.Height;
+                        rectPrint.Width / 1.5F, offs, rectPrint.Width / 1.5F, szTitleString.Height), sfCenter);
+                    offs += szTitleString.Height;
                     g.DrawString("Ответственное лицо  ________________________________", titleFont, Brushes.Black, new RectangleF(
-                        rectPrint.Width / (float)1.5, offs, rectPrint.Width / (float)1.5, szTitleString.Height), sfCenter);
+                        rectPrint.Width / 1.5F, offs, rectPrint.Width / 1.5F, szTitleString.Height), sfCenter);
                 }
             }
 
@@ -584,7 +584,7 @@ namespace TTR_01
                 PrintLegend(g);
             }
             // Печать границы
-            using (Pen borderPen = new Pen(Color.Black, (float)1.25))
+            using (Pen borderPen = new Pen(Color.Black, 1.25F))
                 g.DrawRectangle(borderPen, PrintPA.X, PrintPA.Y, PrintPA.Width, PrintPA.Height);
 
             // The chart always fits on one page.
@@ -639,11 +639,11 @@ namespace TTR_01
         // Печать линий графиков
         void PrintCharts(Graphics g)
         {
-            using (Pen cTOut = new Pen(Color.Black, (float)1.0) { StartCap = System.Drawing.Drawing2D.LineCap.NoAnchor, EndCap = System.Drawing.Drawing2D.LineCap.NoAnchor })
-                using (Pen cT1 = new Pen(Color.Blue, (float)1.0) { StartCap = System.Drawing.Drawing2D.LineCap.Square, EndCap = System.Drawing.Drawing2D.LineCap.Square })
-                    using (Pen cT2 = new Pen(Color.Green, (float)1.0) { StartCap = System.Drawing.Drawing2D.LineCap.Round, EndCap = System.Drawing.Drawing2D.LineCap.Round })
-                        using (Pen cT3 = new Pen(Color.Gray, (float)1.0) { StartCap = System.Drawing.Drawing2D.LineCap.DiamondAnchor, EndCap = System.Drawing.Drawing2D.LineCap.DiamondAnchor })
-                            using (Pen cT4 = new Pen(Color.Red, (float)1.0) { StartCap = System.Drawing.Drawing2D.LineCap.Triangle, EndCap = System.Drawing.Drawing2D.LineCap.Triangle })
+            using (Pen cT0 = new Pen(Color.Black, 1.0F) { StartCap = System.Drawing.Drawing2D.LineCap.NoAnchor, EndCap = System.Drawing.Drawing2D.LineCap.NoAnchor })
+                using (Pen cT1 = new Pen(Color.Blue, 1.0F) { StartCap = System.Drawing.Drawing2D.LineCap.Square, EndCap = System.Drawing.Drawing2D.LineCap.Square })
+                    using (Pen cT2 = new Pen(Color.Green, 1.0F) { StartCap = System.Drawing.Drawing2D.LineCap.Round, EndCap = System.Drawing.Drawing2D.LineCap.Round })
+                        using (Pen cT3 = new Pen(Color.Gray, 1.0F) { StartCap = System.Drawing.Drawing2D.LineCap.DiamondAnchor, EndCap = System.Drawing.Drawing2D.LineCap.DiamondAnchor })
+                            using (Pen cT4 = new Pen(Color.Red, 1.0F) { StartCap = System.Drawing.Drawing2D.LineCap.Triangle, EndCap = System.Drawing.Drawing2D.LineCap.Triangle })
                             {
                                 IEnumerator<ChartDataStruct> en = ChartDataList.GetEnumerator();
                                 en.Reset();
@@ -655,34 +655,34 @@ namespace TTR_01
                                 ChartDataStruct current = en.Current;
                                 // Its tt is null, but it is always replaced by en.Current before
                                 // being read.
-                                ChartDataStruct last = new ChartDataStruct();
+                                ChartDataStruct next = new ChartDataStruct();
                                 while (en.MoveNext())
                                 {
-                                    last = en.Current;
+                                    next = en.Current;
                                     for (int i = 0; i < N_CHARTS; i++)
                                     {
                                         // A segment is drawn only when both ends are valid, so a
                                         // missing hour leaves a gap instead of a drop to T_ERR.
-                                        if ((Charts[i]) && (current.tt[i] > T_ERR) && (last.tt[i] > T_ERR))
+                                        if ((Charts[i]) && (current.tt[i] > T_ERR) && (next.tt[i] > T_ERR))
                                         {
                                             Pen pen = Pens.Black;
                                             // Colours and marker shapes chosen by index here must
                                             // stay in step with PrintLegend and PrintZnak.
                                             switch (i)
                                             {
-                                                case 0: pen = cTOut; break;
+                                                case 0: pen = cT0; break;
                                                 case 1: pen = cT1; break;
                                                 case 2: pen = cT2; break;
                                                 case 3: pen = cT3; break;
                                                 case 4: pen = cT4; break;
                                             }
-                                            g.DrawLine(pen, point2D(x, current.tt[i]), point2D(x + 1, last.tt[i]));
+                                            g.DrawLine(pen, point2D(x, current.tt[i]), point2D(x + 1, next.tt[i]));
                                             // Знако-места
                                             PrintZnak(g, pen, i, point2D(x, current.tt[i]));
-                                            PrintZnak(g, pen, i, point2D(x + 1, last.tt[i]));
+                                            PrintZnak(g, pen, i, point2D(x + 1, next.tt[i]));
                                         }
                                     }
-                                    current = last;
+                                    current = next;
                                     x++;
                                 }
                             }
@@ -691,7 +691,7 @@ namespace TTR_01
         // Печать оси Х
         void PrintXTick(Graphics g)
         {
-            using (Pen pLight = new Pen(Color.LightGray, (float)1.0) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+            using (Pen pLight = new Pen(Color.LightGray, 1.0F) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
             {
                 StringFormat strFormat = new StringFormat();
                 strFormat.Alignment = StringAlignment.Center;
@@ -724,7 +724,7 @@ namespace TTR_01
         // Подписи оси Y
         void PrintYTick(Graphics g)
         {
-            using (Pen pLight = new Pen(Color.LightGray, (float)1.0) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+            using (Pen pLight = new Pen(Color.LightGray, 1.0F) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
             {
                 StringFormat strFormat = new StringFormat();
                 strFormat.Alignment = StringAlignment.Near;
@@ -736,8 +736,8 @@ namespace TTR_01
                     if (y > YLimMin)
                     {
                         g.DrawLine(pLight, point2D(0, y), point2D(SectionCount, y));
-                        float zz = (float)y / (float)100.0;
-                        string str = zz.ToString("F1");
+                        float fValue = y / 100.0F;
+                        string str = fValue.ToString("F1");
                         // Subtracting the text size puts the label's bottom-right corner at the
                         // left end of the grid line, just outside the plot area. F1 formats with
                         // the current culture.
@@ -747,8 +747,8 @@ namespace TTR_01
                     if (y > YLimMin)
                     {
                         g.DrawLine(pLight, point2D(0, y), point2D(SectionCount, y));
-                        float zz = (float)y / (float)100.0;
-                        string str = zz.ToString("F1");
+                        float fValue = y / 100.0F;
+                        string str = fValue.ToString("F1");
                         g.DrawString(str, Font, Brushes.Black, point2D(0, y) - g.MeasureString(str, Font), strFormat);
                     }
             }
@@ -768,7 +768,7 @@ namespace TTR_01
             {
                 SizeF szText = g.MeasureString("tзд_", font);
                 // The legend row sits 1.5 text heights above the plot area.
-                fy -= (float)1.5 * szText.Height;
+                fy -= 1.5F * szText.Height;
                 for (int i = 0; i < N_CHARTS; i++)
                 {
                     if (Charts[i])
@@ -812,7 +812,7 @@ namespace TTR_01
                         PrintZnak(g, pen, i, new PointF(fx + szText.Width * 3, fy + szText.Height / 2));
                         // Each entry takes 4.75 widths of "tзд_": the name, then a sample line
                         // from one to three widths, with a marker at each whole width.
-                        fx += szText.Width * (float)4.75;
+                        fx += szText.Width * 4.75F;
 
                     }
                 }

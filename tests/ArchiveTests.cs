@@ -95,7 +95,7 @@ namespace TTR_01.Tests
                         d.dateTimePickerTo.Value = to;
                         Gui.Click(d, "btOK");
                     });
-                    Gui.Get<ToolStripItem>(hrec, "ToolStripMenuItem1").PerformClick();
+                    Gui.Get<ToolStripItem>(hrec, "leaveInRangeContextItem").PerformClick();
                     Assert.True(Gui.Pump(() => hrec.Get_DataTable().Rows.Count == 11));
                     Assert.Equal((int)t.Rows[10]["Nrec"], (int)hrec.Get_DataTable().Rows[0]["Nrec"]);
 
