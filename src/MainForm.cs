@@ -276,7 +276,6 @@ namespace TTR_01
             btSetClock.Enabled = enab;
             btStartLoader.Enabled = enab;
             btUpDown.Enabled = enab;
-            btUpDown.Enabled = enab;
             btExcel.Enabled = enab;
             btSaveXml.Enabled = enab;
             btLoadXml.Enabled = enab;
@@ -301,7 +300,6 @@ namespace TTR_01
             btSetClock.Enabled = enab;
             btStartLoader.Enabled = enab;
             btUpDown.Enabled = enab;
-            btUpDown.Enabled = enab;
             btExcel.Enabled = enab;
             btSaveXml.Enabled = enab;
             btLoadXml.Enabled = enab;
@@ -325,8 +323,7 @@ namespace TTR_01
 
         private void modbusCtrl_LogMessage(object sender, ModbusAskMessageEventArg e)
         {
-            ModbusAskMessageEventArg ea = (ModbusAskMessageEventArg)e;
-            Log(ea.Message);
+            Log(e.Message);
         }
         //-----------------------------------------------------------------------
 
@@ -338,9 +335,7 @@ namespace TTR_01
             // once. The caller's error path then runs just as for a failed reply.
             if (!modbusCtrl.Request_GetDiscreteInputs(tag, addr, quant))
             {
-                ModbusControlEventsArg ea;
-                ea = new ModbusControlEventsArg(false, tag, null);
-                this.modbusCtrl_EndOfGetDiscreteInputs(this, ea);
+                this.modbusCtrl_EndOfGetDiscreteInputs(this, new ModbusControlEventsArg(false, tag, null));
             }
         }
         //-----------------------------------------------------------------------
@@ -348,13 +343,11 @@ namespace TTR_01
 
         private void modbusCtrl_EndOfGetDiscreteInputs(object sender, ModbusControlEventsArg e)
         {
-            ModbusControlEventsArg ea = (ModbusControlEventsArg)e;
-
             // Only tag 20000 is routed; other tags end here with no effect.
-            switch (ea.Tag)
+            switch (e.Tag)
             {
                 case 20000:
-                    currCtrl.OnGet_Discrete(ea.NotError, (byte[])ea.AnswerObject);
+                    currCtrl.OnGet_Discrete(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 default:
@@ -373,9 +366,7 @@ namespace TTR_01
             // the 32-byte identifier IsLoaderVersion reads.
             if (!modbusCtrl.Request_GetHoldingRegisters(tag, addr, nregs * 2))
             {
-                ModbusControlEventsArg ea;
-                ea = new ModbusControlEventsArg(false, tag, null);
-                this.modbusCtrl_EndOfGetHoldingRegisters(this, ea);
+                this.modbusCtrl_EndOfGetHoldingRegisters(this, new ModbusControlEventsArg(false, tag, null));
             }
         }
         //-----------------------------------------------------------------------
@@ -383,49 +374,47 @@ namespace TTR_01
 
         private void modbusCtrl_EndOfGetHoldingRegisters(object sender, ModbusControlEventsArg e)
         {
-            ModbusControlEventsArg ea = (ModbusControlEventsArg)e;
-
             // The tag tells which request has finished. For the reads issued from this form it is
             // 40000 plus the register address (42100 reads 2100), and the upload steps use
             // 80000..80007.
-            switch (ea.Tag)
+            switch (e.Tag)
             {
                 case 40000:
-                    devcCtrl.OnGet_Vers(ea.NotError, (byte[])ea.AnswerObject);
+                    devcCtrl.OnGet_Vers(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 40300:
-                    devcCtrl.OnGet_Idnt(ea.NotError, (byte[])ea.AnswerObject);
+                    devcCtrl.OnGet_Idnt(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 40600:
-                    devcCtrl.OnGet_Comm(ea.NotError, (byte[])ea.AnswerObject);
+                    devcCtrl.OnGet_Comm(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 41100:
-                    contCtrl.OnGet_Cont(ea.NotError, (byte[])ea.AnswerObject);
+                    contCtrl.OnGet_Cont(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 41300:
-                    pumpCtrl.OnGet_Pump(ea.NotError, (byte[])ea.AnswerObject);
+                    pumpCtrl.OnGet_Pump(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 41600:
-                    weekCtrl.OnGet_Week(ea.NotError, (byte[])ea.AnswerObject);
+                    weekCtrl.OnGet_Week(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 42100:
-                    OnGet_Hhdr(ea.NotError, (byte[])ea.AnswerObject);
+                    OnGet_Hhdr(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 43100:
-                    currCtrl.OnGet_Curr(ea.NotError, (byte[])ea.AnswerObject);
+                    currCtrl.OnGet_Curr(e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 case 80000:
                 case 80002:
                 case 80006:
-                    OnDownload((int)ea.Tag, ea.NotError, (byte[])ea.AnswerObject);
+                    OnDownload((int)e.Tag, e.NotError, (byte[])e.AnswerObject);
                     break;
 
                 default:
@@ -446,11 +435,9 @@ namespace TTR_01
             regv[0] = (byte)(reg >> 8);
             regv[1] = (byte)(reg);
 
-            if (!modbusCtrl.Request_WriteMultiplyRegisters((uint)tag, (uint)addr, (byte[])regv))
+            if (!modbusCtrl.Request_WriteMultiplyRegisters((uint)tag, (uint)addr, regv))
             {
-                ModbusControlEventsArg ea;
-                ea = new ModbusControlEventsArg(false, (uint)tag, null);
-                this.modbusCtrl_EndOfWriteMultiplyRegisters(this, ea);
+                this.modbusCtrl_EndOfWriteMultiplyRegisters(this, new ModbusControlEventsArg(false, (uint)tag, null));
             }
         }
         //-----------------------------------------------------------------------
@@ -468,47 +455,43 @@ namespace TTR_01
 
             if (!modbusCtrl.Request_WriteMultiplyRegisters(tag, addr, regv))
             {
-                ModbusControlEventsArg ea;
-                ea = new ModbusControlEventsArg(false, tag, null);
-                this.modbusCtrl_EndOfWriteMultiplyRegisters(this, ea);
+                this.modbusCtrl_EndOfWriteMultiplyRegisters(this, new ModbusControlEventsArg(false, tag, null));
             }
         }
         //-----------------------------------------------------------------------
         
         private void modbusCtrl_EndOfWriteMultiplyRegisters(object sender, ModbusControlEventsArg e)
         {
-            ModbusControlEventsArg ea = (ModbusControlEventsArg)e;
-
             // For the writes issued from this form, except the upload steps, the tag is 40001 plus
             // the first register address: 43101 writes from 3100, 43109 writes 3108.
-            switch (ea.Tag)
+            switch (e.Tag)
             {
                 case 40305:
-                    devcCtrl.OnSet_User(ea.NotError);
+                    devcCtrl.OnSet_User(e.NotError);
                     break;
 
                 case 40601:
-                    devcCtrl.OnSet_Comm(ea.NotError);
+                    devcCtrl.OnSet_Comm(e.NotError);
                     break;
 
                 case 41100:
-                    contCtrl.OnSet_Cont(ea.NotError);
+                    contCtrl.OnSet_Cont(e.NotError);
                     break;
 
                 case 41301:
-                    pumpCtrl.OnSet_Pump(ea.NotError);
+                    pumpCtrl.OnSet_Pump(e.NotError);
                     break;
 
                 case 41601:
-                    weekCtrl.OnSet_Week(ea.NotError);
+                    weekCtrl.OnSet_Week(e.NotError);
                     break;
 
                 case 43101:
-                    OnSet_Clock(ea.NotError);
+                    OnSet_Clock(e.NotError);
                     break;
 
                 case 43109:
-                    OnUpDown(ea.NotError);
+                    OnUpDown(e.NotError);
                     break;
 
                 case 80001:
@@ -516,7 +499,7 @@ namespace TTR_01
                 case 80004:
                 case 80005:
                 case 80007:
-                    OnDownload((int)ea.Tag, ea.NotError, null);
+                    OnDownload((int)e.Tag, e.NotError, null);
                     break;
 
                 default:
@@ -532,20 +515,17 @@ namespace TTR_01
         {
             if (!modbusCtrl.Request_ReadFileRecords(tag, nFileNum, nRecNum, nRecLen))
             {
-                ModbusControlEventsArg ea;
-                ea = new ModbusControlEventsArg(false, tag, null);
-                this.modbusCtrl_EndOfReadFileRecords(this, ea);
+                this.modbusCtrl_EndOfReadFileRecords(this, new ModbusControlEventsArg(false, tag, null));
             }
         }
         //-----------------------------------------------------------------------
         
         private void modbusCtrl_EndOfReadFileRecords(object sender, ModbusControlEventsArg e)
         {
-            ModbusControlEventsArg ea = (ModbusControlEventsArg)e;
-            switch (ea.Tag)
+            switch (e.Tag)
             {
                 case 60001:
-                    OnGet_Hrec(ea.NotError, (byte[][])ea.AnswerObject);
+                    OnGet_Hrec(e.NotError, (byte[][])e.AnswerObject);
                     break;
 
                 default:
@@ -574,7 +554,7 @@ namespace TTR_01
         #region Get_Curr
         //-----------------------------------------------------------------------
 
-        internal void On_Curr(uint tag, bool NotError, int[] ttt)
+        internal void On_Curr(uint tag, bool NotError, int[] temprs)
         {
             switch (tag)
             {
@@ -591,7 +571,7 @@ namespace TTR_01
                     if (!NotError)
                         SetMessage("Ошибка при получении текущих значений");
                     if (NotError)
-                        chartCurrCtrl.AddSample(ttt);
+                        chartCurrCtrl.AddSample(temprs);
                     break;
 
                 default:
@@ -1011,7 +991,7 @@ namespace TTR_01
                 pumpCtrl.From_DataTable(ds.Tables["Pump"]);
                 weekCtrl.From_DataTable(ds.Tables["Week"]);
                 currCtrl.From_DataTable(ds.Tables["Curr"]);
-                hrecCtrl.From_DataTable((ds.Tables["Hrec"]));
+                hrecCtrl.From_DataTable(ds.Tables["Hrec"]);
                 chartCurrCtrl.From_DataTable(ds.Tables["ChartC"]);
 
                 SetMessage("Прочитано из " + openFile.FileName);
@@ -1041,16 +1021,16 @@ namespace TTR_01
         }
         //-----------------------------------------------------------------------
 
-        private void OnGet_Hhdr(bool NotError, byte[] bbb)
+        private void OnGet_Hhdr(bool NotError, byte[] answer)
         {
             // NotError is tested first, so a failed request, which carries a null answer, never
             // reaches the byte reads. The header is accepted only when the 32-bit value at offset
             // 4 is zero. Offset 2 holds the newest record number.
-            if ((NotError) && (Utils.be2u32(bbb, 4) == 0))
+            if ((NotError) && (Utils.be2u32(answer, 4) == 0))
             {
                 hrecCtrl.Clear();
 
-                HrecCurr = Utils.be2u16(bbb, 2);
+                HrecCurr = Utils.be2u16(answer, 2);
                 // The archive is read backwards from the newest slot, so the slot just after it,
                 // wrapping at 896, is the last one reached. Starting at 10, the pass reads 10..0
                 // and then 895..11.
@@ -1103,7 +1083,7 @@ namespace TTR_01
         }
         //-----------------------------------------------------------------------
 
-        private void OnGet_Hrec(bool NotError, byte[][] bbb)
+        private void OnGet_Hrec(bool NotError, byte[][] records)
         {
              if (NotError)
              {
@@ -1119,7 +1099,7 @@ namespace TTR_01
                       // HrecCurr is now 891. So i=0 gives (891+7)%896 = 2, and i=3 gives 895.
                       int addr = (HrecCurr + HrecNrec - i) % 896;
 
-                      hrecCtrl.AddRecord(addr, bbb[i]);
+                      hrecCtrl.AddRecord(addr, records[i]);
 
                       // The stop slot is added before leaving, and any later slots of the same
                       // batch are dropped. This way each of the 896 ring slots is added at most
@@ -1223,14 +1203,14 @@ namespace TTR_01
         //-----------------------------------------------------------------------
 
 
-        private void OnDownload(int tag, bool NotError, byte[] bbb)
+        private void OnDownload(int tag, bool NotError, byte[] answer)
         {
             if (NotError)
             {
                 switch (tag)
                 {
                     case 80000:
-                        OnDownload_VERSN1(bbb);
+                        OnDownload_VERSN1(answer);
                         break;
 
                     case 80001:
@@ -1238,7 +1218,7 @@ namespace TTR_01
                         break;
 
                     case 80002:
-                        OnDownload_VERSN2(bbb);
+                        OnDownload_VERSN2(answer);
                         break;
 
                     case 80003:
@@ -1254,7 +1234,7 @@ namespace TTR_01
                         break;
 
                     case 80006:
-                        OnDownload_RDBUFF(bbb);
+                        OnDownload_RDBUFF(answer);
                         break;
 
                     case 80007:
@@ -1277,10 +1257,10 @@ namespace TTR_01
         }
         //-----------------------------------------------------------------------
 
-        private bool IsLoaderVersion(byte[] bbb)
+        private bool IsLoaderVersion(byte[] answer)
         {
-            Encoding e866       = Encoding.GetEncoding(1251);
-            string loader_read  = e866.GetString(bbb, 0, 32);
+            Encoding e1251      = Encoding.GetEncoding(1251);
+            string loader_read  = e1251.GetString(answer, 0, 32);
 
             string loader_verA  = "TTR-01A (00)    01.00 2015-12-17";
             string loader_verD  = "TTR-01D (00)    01.04 2015-03-27";
@@ -1292,12 +1272,12 @@ namespace TTR_01
         }
         //-----------------------------------------------------------------------
 
-        private void OnDownload_VERSN1(byte[] bbb)
+        private void OnDownload_VERSN1(byte[] answer)
         {
             // If the device already answers with a loader identifier, the upload starts at once.
             // Otherwise 0x800 and 0x2000 are written from register 0, and the identifier is read
             // again.
-            if (IsLoaderVersion(bbb))
+            if (IsLoaderVersion(answer))
             {
                 StartDownload();
                 return;
@@ -1320,9 +1300,9 @@ namespace TTR_01
         }
         //-----------------------------------------------------------------------
 
-        private void OnDownload_VERSN2(byte[] bbb)
+        private void OnDownload_VERSN2(byte[] answer)
         {
-            if (IsLoaderVersion(bbb))
+            if (IsLoaderVersion(answer))
             {
                 StartDownload();
                 return;
@@ -1363,9 +1343,8 @@ namespace TTR_01
  
             for (int i = 0; i < 64; i++)
             {
-                int iii =   (FileArray[AddrPage + AddrBuff + 2 * i] << 8) 
-                          | (FileArray[AddrPage + AddrBuff + 2 * i + 1]);
-                ret[i] = (ushort)iii;
+                ret[i] = (ushort)(  (FileArray[AddrPage + AddrBuff + 2 * i] << 8)
+                                  | (FileArray[AddrPage + AddrBuff + 2 * i + 1]));
             }
 
             return ret;
@@ -1435,15 +1414,15 @@ namespace TTR_01
         }
         //-----------------------------------------------------------------------
 
-        private void OnDownload_RDBUFF(byte[] bbb)
+        private void OnDownload_RDBUFF(byte[] answer)
         {
             bool ident = true;
 
-            // bbb must hold 128 bytes. One differing byte stops the sequence: nothing more is sent
+            // answer must hold 128 bytes. One differing byte stops the sequence: nothing more is sent
             // and the buttons come back.
             for (int i = 0; i < 128; i++)
             {
-                if (FileArray[AddrPage + AddrBuff + i] != bbb[i])
+                if (FileArray[AddrPage + AddrBuff + i] != answer[i])
                 {
                     ident = false;
                 }
@@ -1537,12 +1516,12 @@ namespace TTR_01
         
         private void btPrintArchH_Click(object sender, EventArgs e)
         {
-            bool[] bbb = new bool[5];
+            bool[] charts = new bool[5];
 
             // Copies the first five series checkboxes of the chart. Printing happens only when
             // hrecCtrl reports data.
             for (int i = 0; i < 5; i++)
-                bbb[i] = chartHrecCtrl.checkBoxes[i];
+                charts[i] = chartHrecCtrl.checkBoxes[i];
 
             if (hrecCtrl.IsHrec())
             {
@@ -1551,7 +1530,7 @@ namespace TTR_01
                                      devcCtrl.Get_DeviceName(),
                                      hrecCtrl.ContType(),
                                      devcCtrl.Get_Number(),
-                                     bbb);
+                                     charts);
             }
         }
         //-----------------------------------------------------------------------

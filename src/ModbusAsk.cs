@@ -90,7 +90,7 @@ namespace TTR_01
         /// </summary>
         private int _SerialAddr;
         /// <summary>
-        /// Serial number
+        /// Modbus address of the device, the first byte of the frame
         /// </summary>
         internal int SerialAddr
         {

@@ -110,8 +110,8 @@ namespace TTR_01
         {
             /// <summary>
             /// Values are stored as bytes in column 15 of the reply table, so each must fit in a
-            /// byte, and 0 is reserved for "no match". C1–C5 come from the UI and timers, E1–E8
-            /// from modem replies.
+            /// byte, and 0 is reserved for "no match". C1–C5 are requests from the UI and the CSQ
+            /// timer, TIMR is the reply timeout, E1–E8 are modem replies; btPut also raises TERM.
             /// </summary>
             NONO = '\x00', // none
             TIMR = '\x01', // timer exp
@@ -159,7 +159,7 @@ namespace TTR_01
 /*06*/	{ (byte)'E', (byte)'R', (byte)'R', (byte)'O',(byte)'R', 0x0D,0x0A, (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', 5, (byte)ModemSignal.ERRR },
 /*07*/	{ (byte)'C', (byte)'O',(byte)'N', (byte)'N', (byte)'E', (byte)'C', (byte)'T', 0x0D, 0x0A, (byte)'?',(byte)'?', (byte)'?', (byte)'?', (byte)'?', 7, (byte)ModemSignal.CONN },
 /*08*/	{ (byte)'+', (byte)'C', (byte)'S', (byte)'Q', (byte)':', (byte)' ',(byte)'1', (byte)'0', (byte)',',(byte)'9', (byte)'9', (byte)'?', (byte)'?', (byte)'?', 5, (byte)ModemSignal.RCSQ },
-/*09*/	{ (byte)94, (byte)'S', (byte)'Y', (byte)'S',(byte)'S', (byte)'T', (byte)'A', (byte)'R', (byte)'T', 0x0D, 0x0A, (byte)'?', (byte)'?', (byte)'?', 11, (byte)ModemSignal.STRT },
+/*09*/	{ (byte)'^', (byte)'S', (byte)'Y', (byte)'S',(byte)'S', (byte)'T', (byte)'A', (byte)'R', (byte)'T', 0x0D, 0x0A, (byte)'?', (byte)'?', (byte)'?', 11, (byte)ModemSignal.STRT },
 /*0A*/	{ (byte)'+', (byte)'C', (byte)'U', (byte)'S',(byte)'D', (byte)':', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', (byte)'?', 6, (byte)ModemSignal.USSD },
 	};
 
@@ -289,11 +289,11 @@ namespace TTR_01
             // вывод значения качества
             for ( int j = 6; j < 8; j++ )
             {
-                int jj = ModemRxBuf[j];
+                int digit = ModemRxBuf[j];
 
-                if ( ( jj < 0x30 ) || ( jj > 0x39 ) ) break;
+                if ( ( digit < 0x30 ) || ( digit > 0x39 ) ) break;
 
-                csq = csq * 10 + ( jj & 0x0F );
+                csq = csq * 10 + ( digit & 0x0F );
             }
 
             csqCtrl.CSQValue = csq;
@@ -326,7 +326,7 @@ namespace TTR_01
             int byt_index = 0;
             int byt_data = 0;
 
-            StringBuilder wss = new StringBuilder();
+            StringBuilder ussdText = new StringBuilder();
 
             if ( (char)ModemRxBuf[7] != '4' )
             {
@@ -349,8 +349,8 @@ namespace TTR_01
                         {
                             // CR and LF inside the text become spaces, so the decoded reply logs
                             // as one line.
-                            if ( byt_data == 0x0D || byt_data == 0x0A ) byt_data = (char)' ';
-                            wss.Append( Convert.ToChar( byt_data ) );
+                            if ( byt_data == 0x0D || byt_data == 0x0A ) byt_data = ' ';
+                            ussdText.Append( Convert.ToChar( byt_data ) );
 
                             byt_index = 3;
                             byt_data = 0;
@@ -374,7 +374,7 @@ namespace TTR_01
                     }
                 }
 
-                this.Invoke( dlgtAddText, new object[] { wss.ToString() } );
+                this.Invoke( dlgtAddText, new object[] { ussdText.ToString() } );
             }
 
             return ( (char)ModemRxBuf[7] == '1' );
@@ -484,7 +484,7 @@ namespace TTR_01
                             // команда установки соединения ATD
                             if ( signal == ModemSignal.CATD )
                             {
-                                StringBuilder stwr = new StringBuilder();
+                                StringBuilder dialNumber = new StringBuilder();
 
                                 for ( int i = 0; i < tbNumSIM.Text.Length; i++ )
                                 {
@@ -492,10 +492,10 @@ namespace TTR_01
 
                                     // Only dial characters are kept: "+1 (23) 4-5" dials "+12345".
                                     // An empty result still sends a bare "ATD".
-                                    if ( char.IsDigit( chr ) || chr == (char)'+' || chr == '#' || chr == '*' ) stwr.Append( chr );
+                                    if ( char.IsDigit( chr ) || chr == '+' || chr == '#' || chr == '*' ) dialNumber.Append( chr );
                                 }
 
-                                AT_Command( "D" + stwr.ToString() );
+                                AT_Command( "D" + dialNumber.ToString() );
 
                                 state = ModemState.ATD;
 
@@ -519,7 +519,7 @@ namespace TTR_01
                                         // the machine to IDL before the "+CUSD:" line arrives. The
                                         // ESC byte goes out raw, without "AT" or CR, and only when
                                         // the status digit is '1'.
-                                        byte[] buffer = new byte[1] { (byte)0x1B }; serialPort.Write( buffer, 0, 1 );
+                                        byte[] buffer = new byte[] { 0x1B }; serialPort.Write( buffer, 0, 1 );
                                     }
                     break;
 

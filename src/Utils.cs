@@ -170,7 +170,7 @@ namespace TTR_01
         /// </summary>
         internal static Int32 TimeFromString(string sDateTime)
         {
-            bool fk = true;
+            bool ok = true;
             Int32 t = 0;
             Int32 temp = 0;
             if (Int32.TryParse(sDateTime.Substring(0, 4), out temp))
@@ -178,22 +178,22 @@ namespace TTR_01
                 temp = temp - 2000;
                 t |= (temp << 25);
             }
-            else fk = false;
+            else ok = false;
             if (Int32.TryParse(sDateTime.Substring(5, 2), out temp))
             {
                 t |= (temp << 21);
             }
-            else fk = false;
+            else ok = false;
             if (Int32.TryParse(sDateTime.Substring(8, 2), out temp))
             {
                 t |= (temp << 16);
             }
-            else fk = false;
+            else ok = false;
             if (Int32.TryParse(sDateTime.Substring(11, 2), out temp))
             {
                 t |= (temp << 11);
-            } else fk = false;
-            if (!fk) return 0; 
+            } else ok = false;
+            if (!ok) return 0; 
             return t;
         }
 
